@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace Assets.Jalvevan.UI
+{
+    public class UpdateLink : MonoBehaviour
+    {
+        public UpdateLink()
+        {
+        }
+
+        void Awake()
+        {
+            gameObject.SetActive(true);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Assets.Jalvevan.UI.Animation;
+using Jalvevan.Analytics;
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+
+/// <summary>
+/// The starting page for navigation. Registered in Awake so it exists before other objects' Start.
+/// </summary>
+public class GaugePage : BasePage
+{
+    private void Awake()
+    {
+        Localize();
+        NavigationManager.SetStartingPage("Gauge", gameObject);
+    }
+
+    /// <summary>
+    /// Unity does not call a method named OnStart, so only a direct call sends this event.
+    /// </summary>
+    private void OnStart()
+    {
+
+        string eventName = "openScreen";
+        var output = new Dictionary<string, string>();
+        output.Add("screenName", "jalvevan");
+        AnalyticsFactory.addEvent(eventName, output);
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Support for Lists in JSonUtility
+/// Just encase your list in brackets []
+/// </summary>
+public static class JsonUtilityExtension
+{
+
+    [System.Serializable]
+    private class Wrapper<T>
+    {
+        public T[] array;
+    }
+
+    /// <summary>
+    /// This method takes a string and returns an array of given type
+    /// </summary>
+    public static T[] getJsonArray<T>(string json)
+    {
+        // JsonUtility cannot parse a top-level array, so the array is wrapped as the field of an
+        // object. For example, [1,2] becomes { "array": [1,2]}.
+        string newJson = "{ \"array\": " + json + "}";
+        Wrapper<T> wrapper = JsonUtility.FromJson<Wrapper<T>>(newJson);
+        return wrapper.array;
+    }
+}
