@@ -4,7 +4,6 @@ using Assets.Jalvevan.UI.Animation;
 using TMPro;
 using Jalvevan;
 using Jalvevan.Analytics;
-using Jalvevan.Configuration;
 using Prime31.MessageKit;
 using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@ using UnityEngine;
 using Assets.Jalvevan.UI.Animation;
 using Prime31.MessageKit;
 using Jalvevan.Analytics;
-using Jalvevan.Configuration;
 
 public class DebugSettingsPage : BasePage
 {

@@ -2,7 +2,7 @@ using Prime31.MessageKit;
 using Prime31.ZestKit;
 using Jalvevan.SharedSuite;
 using Jalvevan.SharedSuite.Generated;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using System.Collections.Generic;
 using UnityEngine;
 using Server = Jalvevan.Server.Config.Generated;

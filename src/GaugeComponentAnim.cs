@@ -5,7 +5,7 @@ using System;
 using Assets.Jalvevan.UI.Animation;
 using Jalvevan.SharedSuite;
 using Jalvevan.SharedSuite.Generated;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 
 /// <summary>
 /// Moves and scales the gauge through the connecting steps, and on end or error fades it out, shows

@@ -16,9 +16,9 @@ public class GaugePage : BasePage
     }
 
     /// <summary>
-    /// Unity does not call a method named OnStart, so only a direct call sends this event.
+    /// Sends the page's view each time it is shown, like the other pages do in OnEnable.
     /// </summary>
-    private void OnStart()
+    private void OnEnable()
     {
 
         string eventName = "openScreen";

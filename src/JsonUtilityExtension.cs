@@ -16,7 +16,7 @@ public static class JsonUtilityExtension
     /// <summary>
     /// This method takes a string and returns an array of given type
     /// </summary>
-    public static T[] getJsonArray<T>(string json)
+    public static T[] getJsonArray<T>(this string json)
     {
         // JsonUtility cannot parse a top-level array, so the array is wrapped as the field of an
         // object. For example, [1,2] becomes { "array": [1,2]}.

@@ -1,9 +1,7 @@
-using Assets.Jalvevan.SharedSuite.Generated;
 using Prime31.MessageKit;
 using Jalvevan.SharedSuite;
 using Jalvevan.SharedSuite.Generated;
-using Jalvevan.SharedSuite.Generated.Client;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using TMPro;
 using UnityEngine;
 using Prime31.ZestKit;

@@ -3,8 +3,7 @@ using TMPro;
 using UnityEngine;
 using Jalvevan.SharedSuite;
 using Jalvevan.SharedSuite.Generated;
-using Jalvevan.SharedSuite.Generated.Client;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using Prime31.ZestKit;
 using System.Collections.Generic;
 

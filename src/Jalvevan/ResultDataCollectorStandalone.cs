@@ -181,13 +181,13 @@ namespace Jalvevan {
         }
 
         /// <summary>
-        /// Called once per phase: Ping, Download, then Upload. Upload is treated as the last phase;
+        /// Called once per phase: Latency, Download, then Upload. Upload is treated as the last phase;
         /// it writes packet loss, End and exceptions, saves, and posts message 91.
         /// </summary>
         private void onEnd(SharedSuite.ProgressListener.TestEvent evt, SharedSuite.Generated.Suite suite, SharedSuite.Generated.Reading reading, Server.Config.Generated.settingsConfig config) {
             isCollectionInProgress = false;
 
-            // Computed for every phase. It is stored for Ping, or at Upload only if no ping
+            // Computed for every phase. It is stored for Latency, or at Upload only if no ping
             // section was written.
             var latency = new ResultLatency();
             latency.jitter = ReadingExtension.AsJitterMS(reading);
@@ -216,7 +216,7 @@ namespace Jalvevan {
             CollectorContext taskCollector = context;
             executor.Submit(new CollectorCallable(delegate {
                 var json = taskCollector.JSON;
-                if (evt == SharedSuite.ProgressListener.TestEvent.Ping) {
+                if (evt == SharedSuite.ProgressListener.TestEvent.Latency) {
                     json.Latency = ObjectExtension.AsJSON(latency, MAX_DEPTH).Print();
                 } else if (evt == SharedSuite.ProgressListener.TestEvent.Download) {
                     json.Download = throughputJSON;
@@ -278,6 +278,7 @@ namespace Jalvevan {
             var extended = new ResultExtended();
 
             extended.networkProfile = IPGlobalProperties.GetIPGlobalProperties();
+            startEnd.extended = extended;
         }
 
         private void updateNetwork(ResultNetwork network, bool collectAdditionalInfo) {

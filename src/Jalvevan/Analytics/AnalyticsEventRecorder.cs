@@ -1,6 +1,5 @@
 using UnityEngine;
 using Jalvevan.SharedSuite;
-using Jalvevan.SharedSuite.ProgressListener;
 using Jalvevan.Store;
 using Jalvevan.SharedSuite.Generated;
 using Jalvevan.Server.Config.Generated;
@@ -9,6 +8,7 @@ using System.Collections.Generic;
 using Jalvevan.Util;
 
 namespace Jalvevan.Analytics {
+	using TestEvent = Jalvevan.SharedSuite.ProgressListener.TestEvent;
 	/// <summary>
 	/// Turns MessageKit messages and test runner callbacks into named events for AnalyticsFactory.
 	/// Event names and attribute keys must match the cases and keys read by the tracker.
@@ -88,8 +88,8 @@ namespace Jalvevan.Analytics {
 
         private void startedHandler(TestEvent evt, Suite suite)
         {
-            // Start callbacks fire per phase. Only the Config phase is reported as beginTest.
-            if (evt == TestEvent.Config)
+            // Start callbacks fire per phase. Only the first phase, Latency, is reported as beginTest.
+            if (evt == TestEvent.Latency)
             {
                 var attrs = createAttributes(server);
                 AnalyticsFactory.addEvent("beginTest", attrs);

@@ -28,11 +28,8 @@ namespace Jalvevan.ResultHash
 			byte[] hashBytes = crypt.ComputeHash(arrayBytes);
 			StringBuilder hexBuilder = new StringBuilder(hashBytes.Length * 2);
 			foreach (var hashByte in hashBytes) {
-				// Formatting the byte as a signed value makes bytes of 0x80 and above print as
-				// eight hex digits, so the output is longer than 64 characters whenever such bytes
-				// occur.
-				var inByte = unchecked((sbyte)hashByte);
-				hexBuilder.Append(String.Format(new CultureInfo("en-US"),"{0:x2}", inByte).ToUpper());
+				// Each byte prints as two hex digits, so the hash has 64 characters.
+				hexBuilder.Append(String.Format(new CultureInfo("en-US"),"{0:x2}", hashByte).ToUpper());
 			}
 
 			return hexBuilder.ToString();

@@ -236,14 +236,14 @@ namespace Jalvevan.Server
         }
 
         /// <summary>
-        /// Set on the Test event and cleared only when Upload ends or on error, so the flag spans
+        /// Set on the Latency event and cleared only when Upload ends or on error, so the flag spans
         /// the whole run.
         /// </summary>
         private void startedHandler(ProgressListener.TestEvent evt, Suite suite)
         {
             switch(evt)
             {
-                case ProgressListener.TestEvent.Test:
+                case ProgressListener.TestEvent.Latency:
                     isTestInProgress = true;
                     break;
             }

@@ -92,7 +92,7 @@ namespace Jalvevan.Server
 			Dictionary<string, string> headers = new Dictionary<string,string>();
 			headers.Add("User-Agent", WWWUtil.GetUserAgentString());
 
-			WWW www = new WWW(url);
+			WWW www = new WWW(url, null, headers);
 			yield return www;
 
 			// hand errors

@@ -62,7 +62,9 @@ namespace Jalvevan.Store
             }
 
             favoriteServer = new FavoriteServer (server);
-            connection.Insert (favoriteServer);
+            // The favourite restored at start is the stored row itself, with its key, so it replaces
+            // that row.
+            connection.InsertOrReplace (favoriteServer);
             OnSaved (favoriteServer);
         }
 

@@ -1,0 +1,9 @@
+// Stands in for the project's result collector interface (ResultDataCollectorStandalone implements it).
+namespace Assets.Jalvevan.Result
+{
+    public interface ResultDataCollector
+    {
+        void AppSuspended();
+        bool IsDataCollectionInProgress();
+    }
+}
