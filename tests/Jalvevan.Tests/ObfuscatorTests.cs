@@ -34,6 +34,17 @@ namespace Jalvevan.Tests
         }
 
         [Fact]
+        public void SalterGivesTheSameSaltOnlyForTheSameVersionAndDevice()
+        {
+            string salt = new Salter("1.0.0", "device-a").getValue();
+
+            Assert.False(string.IsNullOrEmpty(salt));
+            Assert.Equal(salt, new Salter("1.0.0", "device-a").getValue());
+            Assert.NotEqual(salt, new Salter("1.0.0", "device-b").getValue());
+            Assert.NotEqual(salt, new Salter("1.0.1", "device-a").getValue());
+        }
+
+        [Fact]
         public void SeedWithAnOddNumberOfHexDigitsThrows()
         {
             Assert.Throws<Exception>(() => new Obfuscator().encode("ABC", new byte[] { 1 }));
