@@ -26,6 +26,7 @@ namespace Jalvevan.StandIn
                         case "--lat": options.Lat = double.Parse(value, CultureInfo.InvariantCulture); break;
                         case "--lon": options.Lon = double.Parse(value, CultureInfo.InvariantCulture); break;
                         case "--isp": options.Isp = value; break;
+                        case "--refuse": options.RefusedPorts = value.Split(',').Select(p => int.Parse(p.Trim(), CultureInfo.InvariantCulture)).ToArray(); break;
                         default: throw new ArgumentException("unknown option " + args[i]);
                     }
                     i++;
@@ -35,7 +36,7 @@ namespace Jalvevan.StandIn
             catch (Exception e)
             {
                 Console.Error.WriteLine(e.Message);
-                Console.Error.WriteLine("usage: Server --http PORT --test PORT[,PORT...] [--data DIR] [--msg TEXT] [--lat X --lon Y --isp NAME]");
+                Console.Error.WriteLine("usage: Server --http PORT --test PORT[,PORT...] [--data DIR] [--msg TEXT] [--lat X --lon Y --isp NAME] [--refuse PORT[,PORT...]]");
                 return 2;
             }
 

@@ -23,6 +23,8 @@ namespace Jalvevan.StandIn
     {
         public int HttpPort;                 // 0 = a free port
         public int[] TestPorts = new int[0]; // one test server each; an entry of 0 = a free port
+        public int[] RefusedPorts = new int[0]; // listed as servers too, but nothing listens there (a failing server)
+        public long BytesPerSecond = 6250000; // each connection's GET and PUT move at most this fast, like a real line
         public string DataDir;               // null = a new temp folder
         public string Message = "";
         public double Lat = 51.5074;
@@ -198,9 +200,10 @@ namespace Jalvevan.StandIn
         public string ConfigXml(string clientIp)
         {
             XElement servers = new XElement("servers");
-            for (int i = 0; i < TestPorts.Length; i++)
+            int[] ports = TestPorts.Concat(options.RefusedPorts).ToArray();
+            for (int i = 0; i < ports.Length; i++)
             {
-                string host = "127.0.0.1:" + TestPorts[i];
+                string host = "127.0.0.1:" + ports[i];
                 servers.Add(new XElement("server",
                     new XAttribute("url", "http://" + host + "/"),
                     new XAttribute("lat", F(options.Lat + 0.1 * (i + 1))),
@@ -359,6 +362,13 @@ namespace Jalvevan.StandIn
             }
         }
 
+        // Sleeps until moving this many bytes since the watch started is within BytesPerSecond.
+        void Pace(Stopwatch watch, long bytes)
+        {
+            long ahead = bytes * 1000 / options.BytesPerSecond - watch.ElapsedMilliseconds;
+            if (ahead > 0) Thread.Sleep((int)ahead);
+        }
+
         void Serve(TcpClient client)
         {
             clients[client] = true;
@@ -384,11 +394,13 @@ namespace Jalvevan.StandIn
                     }
                     else if (command == "GET" && long.TryParse(arg, NumberStyles.None, CultureInfo.InvariantCulture, out n))
                     {
-                        while (n > 0)
+                        Stopwatch watch = Stopwatch.StartNew();
+                        for (long sent = 0; sent < n; )
                         {
-                            int chunk = (int)Math.Min(n, buffer.Length);
+                            int chunk = (int)Math.Min(n - sent, buffer.Length);
                             stream.Write(buffer, 0, chunk);
-                            n -= chunk;
+                            sent += chunk;
+                            Pace(watch, sent);
                         }
                         stream.Flush();
                     }
@@ -401,6 +413,7 @@ namespace Jalvevan.StandIn
                             int read = input.Read(buffer, 0, (int)Math.Min(left, buffer.Length));
                             if (read <= 0) return;
                             left -= read;
+                            Pace(watch, n - left);
                         }
                         long micros = watch.ElapsedTicks * 1000000L / Stopwatch.Frequency;
                         Reply(stream, "OK " + n + " " + micros);

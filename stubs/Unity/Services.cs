@@ -20,7 +20,9 @@ namespace UnityEngine
 
         public static void Log(object message)
         {
-            string text = message == null ? "Null" : message.ToString();
+            // An exception is logged on one line, without its stack trace.
+            Exception e = message as Exception;
+            string text = message == null ? "Null" : e != null ? e.GetType().Name + ": " + e.Message.Split('\n')[0] : message.ToString();
             lock (consoleLock) Console.WriteLine(text);
         }
     }
