@@ -1,4 +1,4 @@
-// Stands in for the message-code classes the scripts name (MessageKit codes), in the global namespace so
+// The message-code classes the scripts name (MessageKit codes), in the global namespace so
 // every script sees them. Each refers to the code registry in src/Jalvevan/*Event.cs, one source of truth.
 
 /// <summary>

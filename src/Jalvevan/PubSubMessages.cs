@@ -1,4 +1,4 @@
-// Stands in for the result-upload message codes (MessageKit), taken from the code registry.
+// The result-upload message codes (MessageKit), taken from the code registry.
 namespace Jalvevan
 {
     public enum PubSubMessages

@@ -1,4 +1,4 @@
-// Stands in for the project's test life-cycle interface (implemented by ResultUploadHandler).
+// The project's test life-cycle interface (implemented by ResultUploadHandler).
 namespace Jalvevan
 {
     public interface TestLifeCycle

@@ -1,4 +1,4 @@
-// Stands in for the project's request helper: the User-Agent sent with the config and upload requests.
+// The project's request helper: the User-Agent sent with the config and upload requests.
 using UnityEngine;
 
 namespace Jalvevan

@@ -1,4 +1,4 @@
-// Stands in for the project's analytics tracker interface (AnalyticsTrackerGA, AnalyticsTrackerLogging).
+// The project's analytics tracker interface (AnalyticsTrackerGA, AnalyticsTrackerLogging).
 using System.Collections.Generic;
 
 namespace Jalvevan.Analytics

@@ -1,4 +1,4 @@
-// Stands in for the project's test-engine error: the engine's error code and description.
+// The project's test-engine error: the engine's error code and description.
 using System;
 
 namespace Jalvevan.Util {

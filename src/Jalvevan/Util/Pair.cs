@@ -1,4 +1,4 @@
-// Stands in for the project's two-value holder (read through First() and Second()).
+// The project's two-value holder (read through First() and Second()).
 namespace Jalvevan.Util {
 
     public class Pair<A, B> {

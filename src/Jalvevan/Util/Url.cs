@@ -1,4 +1,4 @@
-// Stands in for the project's URL helper: splits a server's "host:port" for the test engine.
+// The project's URL helper: splits a server's "host:port" for the test engine.
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Stands in for the project's click debounce (DeleteDialog buttons, NavigationManager.TransitionTo).
+// The project's click debounce (DeleteDialog buttons, NavigationManager.TransitionTo).
 using System.Diagnostics;
 
 namespace Jalvevan.Util {

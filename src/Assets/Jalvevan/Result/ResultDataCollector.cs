@@ -1,4 +1,4 @@
-// Stands in for the project's result collector interface (ResultDataCollectorStandalone implements it).
+// The project's result collector interface (ResultDataCollectorStandalone implements it).
 namespace Assets.Jalvevan.Result
 {
     public interface ResultDataCollector

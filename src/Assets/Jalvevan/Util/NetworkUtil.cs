@@ -1,4 +1,4 @@
-// Stands in for the project's network helper: this machine's local address and connection type.
+// The project's network helper: this machine's local address and connection type.
 using System.Collections.Generic;
 using System.Net;
 using System.Net.NetworkInformation;

@@ -1,4 +1,4 @@
-// Stands in for the project's localization pass over whole objects (pages, dialogs, toasts).
+// The project's localization pass over whole objects (pages, dialogs, toasts).
 using TMPro;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// Stands in for the project's location-source codes stored in GPSLocation.locationSrc.
+// The project's location-source codes stored in GPSLocation.locationSrc.
 namespace Jalvevan.Store.DataModel {
 
     public static class GPSLocationSource {

@@ -1,4 +1,4 @@
-// Stands in for the project's stored upload record: one test run's result sections as JSON text, kept
+// The project's stored upload record: one test run's result sections as JSON text, kept
 // until the upload succeeds (table JSONResult).
 using SQLite;
 

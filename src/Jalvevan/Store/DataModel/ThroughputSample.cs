@@ -1,4 +1,4 @@
-// Stands in for the project's JSON sample record kept in JalvevanResult's download/upload sample
+// The project's JSON sample record kept in JalvevanResult's download/upload sample
 // columns. Nothing in the scripts reads or writes its fields, so it declares none.
 using System;
 

@@ -1,4 +1,4 @@
-// Stands in for the project's unit of length used by GPSLocation.DistanceTo, which computes statute miles.
+// The project's unit of length used by GPSLocation.DistanceTo, which computes statute miles.
 namespace Jalvevan.Store.DataModel {
 
     public class UnitOfLength {

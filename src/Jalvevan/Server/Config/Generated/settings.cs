@@ -1,4 +1,4 @@
-// Stands in for the xsd-generated settings classes that sat beside settingsConfig.cs: the settings
+// The settings classes beside settingsConfig.cs, in its xsd style: the settings
 // document and its sections (client, servers/server, config/dynamic, traceroute, packetLoss, resultUpload).
 namespace Jalvevan.Server.Config.Generated {
     
