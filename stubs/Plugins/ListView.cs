@@ -36,7 +36,6 @@ namespace Endgame
         public List<ListViewItem> Items { get; } = new List<ListViewItem>();
         public List<ColumnHeader> Columns { get; } = new List<ColumnHeader>();
         public ImageList SmallImageList { get; set; }
-        public bool LayoutSuspended { get; private set; }
 
         /// <summary>
         /// Setting a sorter sorts the rows with it (equal rows keep their order).
@@ -55,14 +54,13 @@ namespace Endgame
             }
         }
 
+        // Nothing is laid out, so there is nothing to hold back.
         public void SuspendLayout()
         {
-            LayoutSuspended = true;
         }
 
         public void ResumeLayout()
         {
-            LayoutSuspended = false;
         }
 
         /// <summary>
@@ -161,7 +159,6 @@ namespace EndgameResultList
         public List<ListViewItem> Items { get; } = new List<ListViewItem>();
         public List<ColumnHeader> Columns { get; } = new List<ColumnHeader>();
         public ImageList SmallImageList { get; set; }
-        public bool LayoutSuspended { get; private set; }
 
         /// <summary>
         /// The view's size in world units.
@@ -185,14 +182,13 @@ namespace EndgameResultList
             }
         }
 
+        // Nothing is laid out, so there is nothing to hold back.
         public void SuspendLayout()
         {
-            LayoutSuspended = true;
         }
 
         public void ResumeLayout()
         {
-            LayoutSuspended = false;
         }
 
         public void ClickRow(int index)

@@ -25,12 +25,8 @@ namespace SFB
         public static string SaveFilePanel(string title, string directory, string defaultName, ExtensionFilter[] extensions)
         {
             string folder = Environment.GetEnvironmentVariable("STANDIN_SAVE_DIR");
-            if (string.IsNullOrEmpty(folder))
-                folder = UnityEngine.Application.persistentDataPath;
-            string name = defaultName;
-            if (extensions != null && extensions.Length > 0 && extensions[0].Extensions != null && extensions[0].Extensions.Length > 0)
-                name += "." + extensions[0].Extensions[0];
-            return Path.Combine(folder, name);
+            return Path.Combine(string.IsNullOrEmpty(folder) ? UnityEngine.Application.persistentDataPath : folder,
+                defaultName + "." + extensions[0].Extensions[0]);
         }
     }
 }

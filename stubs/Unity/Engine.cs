@@ -241,13 +241,6 @@ namespace UnityEngine
             return co;
         }
 
-        internal static void StopCoroutine(MonoBehaviour host, object routine)
-        {
-            lock (gate)
-                foreach (Coroutine co in coroutines)
-                    if (co.host == (object)host && (co == routine || co.routine == routine)) co.done = true;
-        }
-
         internal static void StopCoroutines(MonoBehaviour host)
         {
             lock (gate)
@@ -334,9 +327,7 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour host;
         internal IEnumerator routine;
@@ -346,22 +337,20 @@ namespace UnityEngine
         internal volatile bool done;
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForEndOfFrame { }
 
     public static class Time
     {
         static readonly Stopwatch clock = Stopwatch.StartNew();
 
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get { return deltaTime; } }
         public static float time { get; internal set; }
-        public static float unscaledTime { get { return time; } }
         public static int frameCount { get; internal set; }
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
     }

@@ -28,9 +28,7 @@ namespace UnityEngine
         }
     }
 
-    public class Texture : Object { }
-
-    public class Texture2D : Texture { }
+    public class Texture2D : Object { }
 
     public class Sprite : Object { }
 
@@ -74,7 +72,7 @@ namespace UnityEngine
             {
                 foreach (GameObject root in Engine.Roots)
                     foreach (Camera c in root.GetComponentsInChildren<Camera>())
-                        if (c.enabled && c.CompareTag("MainCamera")) return c;
+                        if (c.enabled && c.gameObject.CompareTag("MainCamera")) return c;
                 return null;
             }
         }
@@ -90,5 +88,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum GraphicsDeviceType { OpenGLCore = 17, Vulkan = 21, Null = 4 }
+    public enum GraphicsDeviceType { Null = 4 }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -37,17 +36,17 @@ namespace UnityEngine
 
     public enum RuntimePlatform { OSXPlayer = 1, WindowsPlayer = 2, LinuxPlayer = 13 }
 
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+    public enum ThreadPriority { BelowNormal = 1 }
 
-    public enum ApplicationInstallMode { Unknown, Store, DeveloperBuild, Adhoc, Enterprise, Editor }
+    public enum ApplicationInstallMode { Unknown }
 
-    public enum ApplicationSandboxType { Unknown, NotSandboxed, Sandboxed, SandboxBroken }
+    public enum ApplicationSandboxType { NotSandboxed = 1 }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
 
-    public enum BatteryStatus { Unknown, Charging, Discharging, NotCharging, Full }
+    public enum BatteryStatus { Unknown }
 
-    public enum DeviceType { Unknown, Handheld, Console, Desktop }
+    public enum DeviceType { Desktop = 3 }
 
     public enum OperatingSystemFamily { Other, MacOSX, Windows, Linux }
 
@@ -84,10 +83,10 @@ namespace UnityEngine
         public static bool isFocused { get { return true; } }
         public static bool isMobilePlatform { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool runInBackground { get; set; } = true;
+        public static bool runInBackground { get { return true; } }
         public static int streamedBytes { get { return 0; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.BelowNormal;
+        public static int targetFrameRate { get { return -1; } }
+        public static ThreadPriority backgroundLoadingPriority { get { return ThreadPriority.BelowNormal; } }
         public static ApplicationInstallMode installMode { get { return ApplicationInstallMode.Unknown; } }
         public static ApplicationSandboxType sandboxType { get { return ApplicationSandboxType.NotSandboxed; } }
 
@@ -223,7 +222,7 @@ namespace UnityEngine
     {
         static int screenWidth = 1280, screenHeight = 720;
 
-        public static Resolution currentResolution { get { return new Resolution { width = 1920, height = 1080, refreshRate = 60 }; } }
+        public static Resolution currentResolution { get { return new Resolution { width = 1920, height = 1080 }; } }
         public static int width { get { return screenWidth; } }
         public static int height { get { return screenHeight; } }
         public static bool fullScreen { get; set; }
@@ -249,7 +248,7 @@ namespace UnityEngine
 
     public static class GUI
     {
-        public static void DrawTexture(Rect position, Texture image) { }
+        public static void DrawTexture(Rect position, Texture2D image) { }
     }
 
     public static class GUIUtility
@@ -310,7 +309,6 @@ namespace UnityEngine
     {
         readonly string content;
 
-        public TextAsset() : this("") { }
         public TextAsset(string text) { content = text; }
 
         public string text { get { return content; } }
@@ -321,21 +319,14 @@ namespace UnityEngine
     {
         internal static string Normalize(string path) { return path.Replace('\\', '/').Trim('/'); }
 
-        // A registered prefab, else a text file under Resources/ beside the program (any extension), else null.
+        // A registered prefab, else the text file of that path under Resources/ beside the program, else null.
         public static Object Load(string path)
         {
             path = Normalize(path);
             GameObject prefab = Engine.FindPrefab(path);
             if (prefab != null) return prefab;
             string full = Path.Combine(AppContext.BaseDirectory, "Resources", path);
-            string dir = Path.GetDirectoryName(full);
-            string found = File.Exists(full) ? full : null;
-            foreach (string extension in new[] { ".txt", ".strings" })
-                if (found == null && File.Exists(full + extension)) found = full + extension;
-            if (found == null && Directory.Exists(dir))
-                found = Directory.GetFiles(dir, Path.GetFileName(full) + ".*").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
-            if (found == null) return null;
-            return new TextAsset(File.ReadAllText(found)) { name = Path.GetFileName(full) };
+            return File.Exists(full) ? new TextAsset(File.ReadAllText(full)) { name = Path.GetFileName(full) } : null;
         }
 
         public static T Load<T>(string path) where T : Object { return Load(path) as T; }

@@ -1,7 +1,6 @@
 // Stands in for TextMesh Pro: texts that hold text, colour and alpha, find their <link=id> tags and hit-test them on one line.
 using System;
 using System.Collections.Generic;
-using System.Text;
 using UnityEngine;
 
 namespace TMPro
@@ -10,26 +9,16 @@ namespace TMPro
 
     public struct TMP_LinkInfo
     {
-        public TMP_Text textComponent;
         public string linkId;
         public int linkTextfirstCharacterIndex;
         public int linkTextLength;
 
         public string GetLinkID() { return linkId; }
-
-        public string GetLinkText()
-        {
-            string shown = textComponent.GetParsedText();
-            return shown.Substring(linkTextfirstCharacterIndex, linkTextLength);
-        }
     }
 
     public class TMP_TextInfo
     {
-        public TMP_Text textComponent;
-        public int characterCount;
-        public int linkCount;
-        public TMP_LinkInfo[] linkInfo = new TMP_LinkInfo[0];
+        public TMP_LinkInfo[] linkInfo;
     }
 
     public abstract class TMP_Text : MonoBehaviour
@@ -45,61 +34,39 @@ namespace TMPro
         public float alpha { get { return textColor.a; } set { textColor.a = value; } }
         public Color32 faceColor { get; set; } = new Color32(255, 255, 255, 255);
         public TMP_FontAsset font { get; set; }
-        public float fontSize { get; set; } = 36f;
 
-        // Parsed on each read, from the current text.
+        // Parsed on each read, from the current text: the <link=id> tags, at their place in the visible text (the text without its tags).
         public TMP_TextInfo textInfo
         {
             get
             {
-                TMP_TextInfo info = new TMP_TextInfo { textComponent = this };
                 List<TMP_LinkInfo> links = new List<TMP_LinkInfo>();
-                info.characterCount = Parse(content, links).Length;
-                info.linkInfo = links.ToArray();
-                for (int i = 0; i < info.linkInfo.Length; i++) info.linkInfo[i].textComponent = this;
-                info.linkCount = links.Count;
-                return info;
-            }
-        }
-
-        // The visible text: the text without its rich-text tags.
-        public string GetParsedText() { return Parse(content, null); }
-
-        static string Parse(string source, List<TMP_LinkInfo> links)
-        {
-            StringBuilder shown = new StringBuilder();
-            int open = -1;
-            for (int i = 0; i < source.Length; i++)
-            {
-                int end = source[i] == '<' ? source.IndexOf('>', i) : -1;
-                if (end < 0)
+                int shown = 0, open = -1;
+                for (int i = 0; i < content.Length; i++)
                 {
-                    shown.Append(source[i]);
-                    continue;
+                    int end = content[i] == '<' ? content.IndexOf('>', i) : -1;
+                    if (end < 0)
+                    {
+                        shown++;
+                        continue;
+                    }
+                    string tag = content.Substring(i + 1, end - i - 1);
+                    if (tag.StartsWith("link="))
+                    {
+                        links.Add(new TMP_LinkInfo { linkId = tag.Substring(5), linkTextfirstCharacterIndex = shown });
+                        open = links.Count - 1;
+                    }
+                    else if (tag == "/link" && open >= 0)
+                    {
+                        TMP_LinkInfo l = links[open];
+                        l.linkTextLength = shown - l.linkTextfirstCharacterIndex;
+                        links[open] = l;
+                        open = -1;
+                    }
+                    i = end;
                 }
-                string tag = source.Substring(i + 1, end - i - 1).Trim();
-                if (tag.StartsWith("link=", StringComparison.OrdinalIgnoreCase) || tag.StartsWith("link =", StringComparison.OrdinalIgnoreCase))
-                {
-                    string id = tag.Substring(tag.IndexOf('=') + 1).Trim().Trim('"', '\'');
-                    links?.Add(new TMP_LinkInfo { linkId = id, linkTextfirstCharacterIndex = shown.Length });
-                    open = links == null ? -1 : links.Count - 1;
-                }
-                else if (tag.Equals("/link", StringComparison.OrdinalIgnoreCase) && open >= 0)
-                {
-                    TMP_LinkInfo l = links[open];
-                    l.linkTextLength = shown.Length - l.linkTextfirstCharacterIndex;
-                    links[open] = l;
-                    open = -1;
-                }
-                i = end;
+                return new TMP_TextInfo { linkInfo = links.ToArray() };
             }
-            if (open >= 0)
-            {
-                TMP_LinkInfo l = links[open];
-                l.linkTextLength = shown.Length - l.linkTextfirstCharacterIndex;
-                links[open] = l;
-            }
-            return shown.ToString();
         }
     }
 
@@ -107,7 +74,7 @@ namespace TMPro
 
     public class TextMeshProUGUI : TMP_Text { }
 
-    public class TMP_InputField : UnityEngine.UI.Selectable
+    public class TMP_InputField : MonoBehaviour
     {
         string content = "";
 

@@ -8,24 +8,22 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW : IDisposable
+    public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
 
         volatile bool done;
+        byte[] bytes = new byte[0];
 
-        public string url { get; private set; }
-        public byte[] bytes { get; private set; } = new byte[0];
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
         public string error { get; private set; }
-        public Dictionary<string, string> responseHeaders { get; private set; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
         public bool isDone { get { return done; } }
 
         public WWW(string url) : this(url, null, null) { }
 
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
             Task.Run(() => Fetch(url, postData, headers));
         }
 
@@ -62,11 +60,7 @@ namespace UnityEngine
                 }
                 using (HttpResponseMessage response = await client.SendAsync(request))
                 {
-                    Dictionary<string, string> received = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    received["STATUS"] = "HTTP/" + response.Version.ToString(2) + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
-                    foreach (KeyValuePair<string, IEnumerable<string>> h in response.Headers) received[h.Key] = string.Join(", ", h.Value);
-                    foreach (KeyValuePair<string, IEnumerable<string>> h in response.Content.Headers) received[h.Key] = string.Join(", ", h.Value);
-                    responseHeaders = received;
+                    responseHeaders["STATUS"] = "HTTP/" + response.Version.ToString(2) + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
                     bytes = await response.Content.ReadAsByteArrayAsync();
                     if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
                 }
@@ -101,7 +95,5 @@ namespace UnityEngine
         {
             return s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+");
         }
-
-        public void Dispose() { }
     }
 }
