@@ -121,7 +121,7 @@ namespace Jalvevan.Player
             }
         }
 
-        static string PathOf(Transform t)
+        internal static string PathOf(Transform t)
         {
             return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
         }
@@ -245,7 +245,7 @@ namespace Jalvevan.Player
             var results = go.GetComponent<EndgameResultList.ListView>();
             if (results != null)
             {
-                sb.AppendLine("  " + Name(go) + " columns: " + string.Join(" | ", results.Columns.Select(c => c.Text)));
+                sb.AppendLine("  " + Program.PathOf(go.transform) + " columns: " + string.Join(" | ", results.Columns.Select(c => c.Text)));
                 for (int i = 0; i < results.Items.Count; i++)
                 {
                     Row(sb, go, i, results.Items[i].ImageKey, results.Items[i].SubItems.Select(s => s.Text));
@@ -253,14 +253,9 @@ namespace Jalvevan.Player
             }
         }
 
-        static string Name(GameObject go)
-        {
-            return go.transform.parent == null ? go.name : Name(go.transform.parent.gameObject) + "/" + go.name;
-        }
-
         static void Row(System.Text.StringBuilder sb, GameObject go, int i, string icon, IEnumerable<string> cells)
         {
-            sb.AppendLine("  " + Name(go) + " row " + i + ": [" + icon + "] " + string.Join(" | ", cells.Select(c => (c ?? "").Replace("\n", " "))));
+            sb.AppendLine("  " + Program.PathOf(go.transform) + " row " + i + ": [" + icon + "] " + string.Join(" | ", cells.Select(c => (c ?? "").Replace("\n", " "))));
         }
 
         // "row N", "icon N" (the row's icon) or "column N"; false if go holds no list view.

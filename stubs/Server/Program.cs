@@ -20,13 +20,13 @@ namespace Jalvevan.StandIn
                     switch (args[i])
                     {
                         case "--http": options.HttpPort = int.Parse(value, CultureInfo.InvariantCulture); break;
-                        case "--test": options.TestPorts = value.Split(',').Select(p => int.Parse(p.Trim(), CultureInfo.InvariantCulture)).ToArray(); break;
+                        case "--test": options.TestPorts = Ports(value); break;
                         case "--data": options.DataDir = value; break;
                         case "--msg": options.Message = value; break;
                         case "--lat": options.Lat = double.Parse(value, CultureInfo.InvariantCulture); break;
                         case "--lon": options.Lon = double.Parse(value, CultureInfo.InvariantCulture); break;
                         case "--isp": options.Isp = value; break;
-                        case "--refuse": options.RefusedPorts = value.Split(',').Select(p => int.Parse(p.Trim(), CultureInfo.InvariantCulture)).ToArray(); break;
+                        case "--refuse": options.RefusedPorts = Ports(value); break;
                         default: throw new ArgumentException("unknown option " + args[i]);
                     }
                     i++;
@@ -59,6 +59,12 @@ namespace Jalvevan.StandIn
                 stop.WaitOne();
             }
             return 0;
+        }
+
+        // "PORT[,PORT...]"
+        static int[] Ports(string value)
+        {
+            return value.Split(',').Select(p => int.Parse(p.Trim(), CultureInfo.InvariantCulture)).ToArray();
         }
     }
 }

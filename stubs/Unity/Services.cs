@@ -237,8 +237,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        // Pixels from the bottom-left corner; the Player moves the pointer through the setter.
-        public static Vector3 mousePosition { get; set; }
+        // Pixels from the bottom-left corner. The Player's clicks carry their own positions, so the pointer stays at the origin.
+        public static Vector3 mousePosition { get; }
     }
 
     public static class Cursor

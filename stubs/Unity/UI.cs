@@ -95,7 +95,6 @@ namespace UnityEngine.UI
 
         public float minValue { get; set; }
         public float maxValue { get; set; } = 1f;
-        public bool wholeNumbers { get; set; }
         public SliderEvent onValueChanged { get; set; } = new SliderEvent();
 
         public float value
@@ -103,7 +102,7 @@ namespace UnityEngine.UI
             get { return current; }
             set
             {
-                float next = Mathf.Clamp(wholeNumbers ? (float)System.Math.Round(value) : value, minValue, maxValue);
+                float next = Mathf.Clamp(value, minValue, maxValue);
                 if (next == current) return;
                 current = next;
                 onValueChanged.Invoke(current);

@@ -151,10 +151,16 @@ namespace Jalvevan.Tests
         /// <summary>Sleeps out what is left of NavigationManager's 0.5 s real-time click debounce.</summary>
         protected static void WaitOutClickDebounce()
         {
+            double left = ClickDebounceLeft();
+            if (left > 0) Thread.Sleep(TimeSpan.FromSeconds(left + 0.01));
+        }
+
+        /// <summary>Seconds of NavigationManager's click debounce still to run (negative once it has run out).</summary>
+        static double ClickDebounceLeft()
+        {
             object wait = Field(typeof(NavigationManager), "clickWait").GetValue(null);
             var watch = (System.Diagnostics.Stopwatch)Field(wait.GetType(), "watch").GetValue(wait);
-            double left = WaitUntilDuration.DURATION_SECONDS - watch.Elapsed.TotalSeconds;
-            if (left > 0) Thread.Sleep(TimeSpan.FromSeconds(left + 0.01));
+            return WaitUntilDuration.DURATION_SECONDS - watch.Elapsed.TotalSeconds;
         }
 
         /// <summary>Engine frames (with a few ms of real time each) until done holds or the seconds pass; returns done().</summary>
@@ -240,10 +246,9 @@ namespace Jalvevan.Tests
 
         /// <summary>Builds the Player's scene against a running stand-in server, dismisses the privacy notice
         /// of a first run and waits until the gauge page shows the automatically chosen server.</summary>
-        protected static string Launch(bool dismissNotice = true)
+        protected static string Launch()
         {
             Jalvevan.Player.Scene.Build();
-            if (!dismissNotice) return null;
             ShowUntil("Privacy Notice");
             Run("click OK");
             return ShowUntil("IspName: \"Loopback ISP\"");
@@ -299,9 +304,7 @@ namespace Jalvevan.Tests
         /// <summary>A click once 0.5 s have passed since the last navigation, with real-time frames meanwhile (as the Player runs them).</summary>
         protected static string ClickLater(string path)
         {
-            object wait = Field(typeof(NavigationManager), "clickWait").GetValue(null);
-            var watch = (System.Diagnostics.Stopwatch)Field(wait.GetType(), "watch").GetValue(wait);
-            Engine.Run((float)Math.Max(0.02, WaitUntilDuration.DURATION_SECONDS + 0.02 - watch.Elapsed.TotalSeconds));
+            Engine.Run((float)Math.Max(0.02, ClickDebounceLeft() + 0.02));
             return Run("click " + path);
         }
     }

@@ -158,9 +158,8 @@ namespace Jalvevan.Tests
             using (var db = Db()) Assert.Empty(db.Table<JalvevanResult>());
             StepUntil(() => false, 0.5); // the Results page finishes sliding out
             OpenResults();
-            string screen = Run("show");
+            string screen = ShowUntil("NoResultsText: \"No results yet\"");
             Assert.Null(Row(screen, 0));
-            Assert.Contains("NoResultsText: \"No results yet\"", screen);
         }
 
         [Fact]

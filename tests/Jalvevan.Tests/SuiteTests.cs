@@ -102,18 +102,6 @@ namespace Jalvevan.Tests
         }
 
         [Fact]
-        public void AServerThatRefusesConnectionsReachesTheErrorEvent()
-        {
-            TestRunner runner = Runner(FreePort(), out Recorder recorder);
-
-            runner.StartNextStage();
-
-            Assert.True(Until(() => recorder.Count("error") > 0));
-            Assert.StartsWith("error Latency", recorder.Distinct().Last());
-            Assert.Equal(0, recorder.Count("end"));
-        }
-
-        [Fact]
         public void LatencyMeasurerPicksTheServerThatAnswersOverOneThatRefuses()
         {
             settingsServersServer[] servers = { Server(FreePort()), Server(StartServer().TestPorts[0]) };

@@ -147,6 +147,8 @@ namespace jalvevan.ui.results {
                 ListView.SuspendLayout();
                 // Clearing before reloading keeps results from being listed twice.
                 ListView.Items.Clear();
+                // Rows queued by a load that stopped before they were listed are dropped too.
+                results.Clear();
                 // Shown again until a loaded row hides it, so an emptied list says so.
                 NoResultsText.enabled = true;
                 ListView.ResumeLayout();
