@@ -71,7 +71,7 @@ namespace Jalvevan.Tests
         public void Job10_TheDetailPageShowsEveryFieldOfARunAndThePacketLossHelp()
         {
             Seed(Result("33333333-cccc-4000-8000-000000000003", new DateTime(2024, 5, 6, 8, 0, 0), 15000, 2500000, 1250000));
-            using (var db = Db()) db.Execute("update JalvevanResult set PacketsSent = 50, PacketsReceived = 0");
+            using (var db = Db()) db.Execute("update JalvevanResult set PacketsSent = ?, PacketsReceived = ?", 50, 0);
             StartServer();
             Launch();
             RunSpeedTest();
