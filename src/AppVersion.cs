@@ -20,10 +20,9 @@ public class AppVersion : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The attribute below receives this whole string, including the update link markup, not
-        // just the bare version number.
+        // The attribute below receives the bare version number, without the update link markup.
         VersionTextMesh.text = "v" + VERSION + UPDATE_TEXT;
-        AnalyticsFactory.Tracker.addAttribute("versionName", VersionTextMesh.text);
+        AnalyticsFactory.Tracker.addAttribute("versionName", VERSION);
     }
 
     public static string GetOperatingSystemVersion()

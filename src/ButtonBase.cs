@@ -28,8 +28,11 @@ public abstract class ButtonBase : MonoBehaviour
 
     protected void disable(float duration)
     {
-        // Calls made while a fade-in runs are ignored, not queued.
-        if (!isEnabled() || (fadeTween != null && fadeTween.isRunning()))
+        // A fade-in still running is stopped, so its completion handler does not turn the collider
+        // on after the hide.
+        if (fadeTween != null && fadeTween.isRunning())
+            fadeTween.stop();
+        else if (!isEnabled())
             return;
 
         // Needs a BoxCollider on the same object, or this throws.

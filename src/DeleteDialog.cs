@@ -22,7 +22,7 @@ public class DeleteDialog : MonoBehaviour
             return;
         }
 
-        accept();
+        accept?.Invoke();
         // Cleared after firing so that a second call cannot run the subscribers again.
         accept = null;
         Destroy(gameObject.transform.root.gameObject);
@@ -35,7 +35,7 @@ public class DeleteDialog : MonoBehaviour
             return;
         }
 
-        cancel();
+        cancel?.Invoke();
         cancel = null;
         Destroy(gameObject.transform.root.gameObject);
     }

@@ -203,8 +203,8 @@ public class GaugeAnim : MonoBehaviour
                     numberChain.setCompletionHandler(sct =>
                     {
                         // Polls every 0.1 s until the latency stage has ended, then starts the
-                        // next stage once.
-                        ActionTask.every(0.1f, null, act =>
+                        // next stage once. Kept in tweens, so endGaugeAnimations stops it too.
+                        tweens.Add(ActionTask.every(0.1f, null, act =>
                         {
                             // Wait until latency is complete so the test doesn't seem like it ended
                             if (latencyFinishedStage) {
@@ -212,7 +212,7 @@ public class GaugeAnim : MonoBehaviour
                                 testRunner.StartNextStage();
                                 GaugeNeedle.transform.parent.GetComponent<Camera>().enabled = true;
                             }
-                        });
+                        }));
                     });
                 }
 

@@ -118,5 +118,6 @@ public class GaugeComponentAnim : MonoBehaviour
         MessageKit.removeObserver(MessageDefines.GO_TO_CONNECTING, moveDownOnStart);
         MessageKit.removeObserver(MessageDefines.GAUGE_END_ANIMATION, gaugeEnd);
         MessageKit.removeObserver(MessageDefines.START_CONNECTING_ANIMATIONS, scaleUp);
+        MessageKit<TestRunner>.removeObserver(MessageDefines.TEST_RUNNER_CREATED, addHandlers);
     }
 }

@@ -11,7 +11,8 @@ public class GaugeShareButton : ButtonBase
     private bool showButton;
 
     /// <summary>
-    /// Subscribes to result saves now, or later once the persistence manager exists.
+    /// Subscribes to result saves now, or later once the persistence manager exists. OnDisable
+    /// unsubscribes.
     /// </summary>
     private void OnEnable()
     {
@@ -33,8 +34,11 @@ public class GaugeShareButton : ButtonBase
 
     void subscribeToSaved()
     {
-        Jalvevan.GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved += (res) =>
-        {
+        Jalvevan.GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved += onSaved;
+    }
+
+    void onSaved(JalvevanResult res)
+    {
 	        if (shareButton == null)
 	        {
 		        shareButton = GetComponent<ShareButton>();
@@ -45,7 +49,6 @@ public class GaugeShareButton : ButtonBase
                 shareButton.SetResult(res);
                 showButton = true;
             }
-        };
     }
 
     /// <summary>
@@ -68,5 +71,9 @@ public class GaugeShareButton : ButtonBase
     {
         MessageKit.removeObserver(Note.NavigateToJalveVanPageEvent, disable);
         MessageKit.removeObserver(Note.RestartJalvevan, disable);
+        if (GlobalTestConfiguration.Instance.GetResultPersistenceManager() != null)
+        {
+            GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved -= onSaved;
+        }
     }
 }

@@ -35,7 +35,7 @@ public class ServerMessageDialog : MonoBehaviour
 		}
 		else
 		{
-			DateTime lastShownDate = DateTime.Parse(lastDateShown);
+			DateTime lastShownDate = DateTime.Parse(lastDateShown, System.Globalization.CultureInfo.InvariantCulture);
 			TimeSpan sinceLastShown = DateTime.Now.Subtract(lastShownDate);
 			// The test is strictly greater. Shown at noon on day 0, it is skipped at noon on day 3
 			// (exactly 3.0) and shown just after.
@@ -66,7 +66,7 @@ public class ServerMessageDialog : MonoBehaviour
 
 			// Stamped when shown, not when dismissed, so closing the app early still counts as
 			// shown.
-			PlayerPrefs.SetString(NOTICE_KEY, DateTime.Now.ToString());
+			PlayerPrefs.SetString(NOTICE_KEY, DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 	}
 }

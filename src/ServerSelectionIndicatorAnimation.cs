@@ -200,5 +200,6 @@ public class ServerSelectionIndicatorAnimation : MonoBehaviour
     private void OnDestroy()
     {
         MessageKit<TestRunner>.removeObserver(Note.PreparedListenersEvent, addHandlers);
+        MessageKit.removeObserver(Note.TestEndResultsToBootstrapEvent, animEnd);
     }
 }

@@ -124,10 +124,11 @@ public class SpeedUpdater : MonoBehaviour
             stageTypeAnimated = stageType;
         }
 
-        // Each frame while finishedStage is set, another repeating task is started. Each ticks
-        // every 0.2 s, lowering the value toward zero.
+        // A finished stage starts one repeating task, and the flag is cleared so the next frame
+        // starts no other. It ticks every 0.2 s, lowering the value toward zero.
         if (finishedStage)
         {
+            finishedStage = false;
             ActionTask zero = ActionTask.every(0.2f, null, task =>
             {
                 lastValue = Jalvevan.Util.Gauge.DecreaseFloat(lastValue);

@@ -335,7 +335,7 @@ namespace Prime31.ZestKit
     /// Runs an action after a delay, once or repeatedly, on the manager's per-frame tick. It starts
     /// itself.
     /// </summary>
-    public class ActionTask : ITickable
+    public class ActionTask : ITickable, ITweenable
     {
         private readonly Action<ActionTask> action;
         private readonly float interval;
@@ -376,6 +376,22 @@ namespace Prime31.ZestKit
             running = false;
             if (bringToCompletion && !acting && !repeats)
                 act();
+        }
+
+        /// <summary>
+        /// A task runs from its creation, so there is nothing to start.
+        /// </summary>
+        public void start()
+        {
+        }
+
+        public bool isRunning()
+        {
+            return running;
+        }
+
+        public void recycleSelf()
+        {
         }
 
         bool ITickable.tick(float dt)

@@ -5,6 +5,8 @@ using Jalvevan.Server.Config.Generated;
 using Jalvevan.StandIn;
 using Jalvevan.Store.DataModel;
 using Newtonsoft.Json.Linq;
+using TMPro;
+using UnityEngine;
 using Xunit;
 
 namespace Jalvevan.Tests
@@ -39,6 +41,25 @@ namespace Jalvevan.Tests
             Assert.Equal(row.DownloadMbps.ToString("0.00"), Value(screen, "DownloadHeader"));
             Assert.Equal(row.UploadMbps.ToString("0.00"), Value(screen, "UploadHeader"));
             Assert.Contains("action=Test Complete - On Device", Hits());
+            // The share button listens to saves once, though the start's dialogs hid and showed its page.
+            Assert.Single(GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved.GetInvocationList(), d => d.Target is GaugeShareButton);
+        }
+
+        [Fact]
+        public void AFinishedStageCountsTheLiveValueDownOneStepEveryFifthOfASecond()
+        {
+            var speed = new GameObject("Speed").AddComponent<SpeedUpdater>();
+            speed.Numbers = new GameObject("Numbers").AddComponent<TextMeshPro>();
+            speed.Label = new GameObject("Label").AddComponent<TextMeshPro>();
+            speed.Icons = new[] { new GameObject("Icon").AddComponent<SpriteRenderer>() };
+            Engine.Step();
+            // A download stage ended at 100 Mbps.
+            Field(typeof(SpeedUpdater), "lastValue").SetValue(speed, 100f);
+            Field(typeof(SpeedUpdater), "finishedStage").SetValue(speed, true);
+
+            for (int i = 0; i < 30; i++) Engine.Step(1f / 60f);
+            // Half a second: two steps of 10 to 20 % each.
+            Assert.InRange(float.Parse(speed.Numbers.text), 64f, 81f);
         }
 
         [Fact]

@@ -14,6 +14,11 @@ namespace Assets.Jalvevan.Standalone
             Prime31.MessageKit.MessageKit.addObserver (21, onShareCSV);
         }
 
+        void OnDestroy()
+        {
+            Prime31.MessageKit.MessageKit.removeObserver (21, onShareCSV);
+        }
+
         void onShareCSV()
         {
             var extensions = new[] {

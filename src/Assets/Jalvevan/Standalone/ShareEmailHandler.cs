@@ -66,11 +66,11 @@ namespace Assets.Jalvevan.Standalone {
         private void loadEmailTemplate() {
             // The template for the current language is tried first, then English. If neither
             // loads, textAsset is null when its text is read.
-            var templateSource = String.Format("Localizations\\ShareEmailTemplate-{0}", LocalizationText.GetLanguage());
+            var templateSource = String.Format("Localizations/ShareEmailTemplate-{0}", LocalizationText.GetLanguage());
             var textAsset = (TextAsset)Resources.Load(templateSource);
             if (textAsset == null) {
                 // load default
-                templateSource = String.Format("Localizations\\ShareEmailTemplate-en");
+                templateSource = String.Format("Localizations/ShareEmailTemplate-en");
                 textAsset = (TextAsset)Resources.Load(templateSource);
             }
             template = textAsset.text;
