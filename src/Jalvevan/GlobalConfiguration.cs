@@ -393,6 +393,8 @@ namespace Jalvevan
 
         void OnDestroy()
         {
+            MessageKit.removeObserver(70, reloadScene);
+            MessageKit<string, string>.removeObserver(17, refreshConfig);
             GoogleAnalytics.StopSession();
 
             if (connection != null)

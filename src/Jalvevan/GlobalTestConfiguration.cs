@@ -333,8 +333,8 @@ namespace Jalvevan
                 {
                     try 
                     {
-                        // The object is assigned before parsing. If lat or lon fail to parse, a
-                        // partly filled location stays and this block will not run again.
+                        // The object is assigned before parsing. If lat or lon fail to parse, it is
+                        // dropped again, so the next config builds it anew.
                         this.location = new GPSLocation();
                         // Invariant culture makes "51.5" parse the same on systems that use a
                         // comma decimal separator.
@@ -347,6 +347,7 @@ namespace Jalvevan
                     }
                     catch (System.FormatException e)
                     {
+                        this.location = null;
                         AnalyticsFactory.Tracker.logMessage("Unable parse location lat/lon " + client.lat + "/" + client.lon);
                     }
                 }

@@ -106,6 +106,11 @@ namespace Prime31.MessageKit
             observers.Add(messageType, handler);
         }
 
+        public static void removeObserver(int messageType, Action<T, U> handler)
+        {
+            observers.Remove(messageType, handler);
+        }
+
         public static void post(int messageType, T first, U second)
         {
             observers.Post(messageType, h => h(first, second));

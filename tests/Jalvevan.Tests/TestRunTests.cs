@@ -123,6 +123,9 @@ namespace Jalvevan.Tests
             Assert.NotNull(upload["latency"]);
             Assert.True((long)upload["download"]["speed"] > 0);
             Assert.Equal("client", (string)upload["upload"]["primary"]);
+            // The uploaded speeds go to the result metrics 1-3, not to dimensions.
+            string uploaded = Hits().Split('\n').First(h => h.Contains("action=Test Complete - Uploaded"));
+            Assert.Contains("dimensions={}, metrics={1:", uploaded);
 
             // The upload server answers 400 to the next result: it stays stored with its failure counted.
             using (var refusing = new HttpStub(400))

@@ -17,7 +17,7 @@ namespace Jalvevan.Analytics
         private Queue<TimingHitBuilder> timingQueue;
 
 		/// <summary>
-		/// One lock guards the attribute cache and the queue fills in addEvent. C# locks are
+		/// One lock guards the attribute cache and every queue fill and drain. C# locks are
 		/// re-entrant, so addEvent(string) calling into addAttributes while holding it does not
 		/// deadlock.
 		/// </summary>
@@ -201,9 +201,9 @@ namespace Jalvevan.Analytics
 						case "uploadTest":
 							eventHit.SetEventCategory("Jalvevan").
 								SetEventAction("Test Complete - Uploaded").
-								SetCustomDimension(safeVal(CUSTOM_METRIC_STRING, "resultDownload"), safeVal(attributes, "resultDownload")).
-								SetCustomDimension(safeVal(CUSTOM_METRIC_STRING, "resultUpload"), safeVal(attributes, "resultUpload")).
-								SetCustomDimension(safeVal(CUSTOM_METRIC_STRING, "resultPing"), safeVal(attributes, "resultPing")).
+								SetCustomMetric(safeVal(CUSTOM_METRIC_STRING, "resultDownload"), safeVal(attributes, "resultDownload")).
+								SetCustomMetric(safeVal(CUSTOM_METRIC_STRING, "resultUpload"), safeVal(attributes, "resultUpload")).
+								SetCustomMetric(safeVal(CUSTOM_METRIC_STRING, "resultPing"), safeVal(attributes, "resultPing")).
 								SetCustomMetric(safeVal(CUSTOM_METRIC_STRING, "testCompleteAndUploaded"), "1");
 							this.eventQueue.Enqueue(eventHit);
 							break;
@@ -229,7 +229,10 @@ namespace Jalvevan.Analytics
         {
             TimingHitBuilder timingHit = new TimingHitBuilder();
             timingHit.SetTimingCategory(category).SetTimingName(name).SetTimingInterval(timing);
-            this.timingQueue.Enqueue(timingHit);
+            lock (lockObject)
+            {
+                this.timingQueue.Enqueue(timingHit);
+            }
         }
 
         public string getAttributeValue(string key)
@@ -256,7 +259,10 @@ namespace Jalvevan.Analytics
         {
             EventHitBuilder eventHit = new EventHitBuilder();
             eventHit.SetEventCategory("DevMetrics").SetEventAction(message);
-            this.eventQueue.Enqueue(eventHit);
+            lock (lockObject)
+            {
+                this.eventQueue.Enqueue(eventHit);
+            }
         }
 
         // check Queue, send events and views when exists in the game thread.

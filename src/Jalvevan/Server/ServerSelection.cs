@@ -49,6 +49,7 @@ namespace Jalvevan.Server
         /// </summary>
         private DateTimeOffset lastRefreshTime = DateTime.Now;
         private bool newConfigAvailable = true;
+        private ActionTask networkIconTask;
 
         private void Awake()
         {
@@ -69,7 +70,7 @@ namespace Jalvevan.Server
             ethernet.gameObject.SetActive(false);
             cellular.gameObject.SetActive(false);
             // Rechecks the connection type every 30 seconds so the icon follows network changes.
-            ActionTask.every(30f, null, act => {
+            networkIconTask = ActionTask.every(30f, null, act => {
                 updateNetworkIcon();
             });
         }
@@ -370,9 +371,12 @@ namespace Jalvevan.Server
         private void OnDestroy()
         {
             GlobalTestConfiguration.Instance.SelectedChanged -= setManualSelection;
+            GlobalTestConfiguration.Instance.FavoriteChanged -= setFavoriteSelection;
             GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
             MessageKit<TestRunner>.removeObserver(10, addHandlers);
             MessageKit.removeObserver(15, resetAutoSelection);
+            NavigationManager.RemoveTransitionCallback(onTransition);
+            networkIconTask.stop();
         }
 
         /// <summary>

@@ -75,6 +75,13 @@ namespace Jalvevan.Server.Config
                 settingsPacketLoss settingsPacketLoss = new settingsPacketLoss();
                 settingsResultUpload settingsResultUpload = new settingsResultUpload();
 
+                // A settings element without any section is no config at all.
+                if (settings.Items == null)
+                {
+                    failure("Unable to load config");
+                    return;
+                }
+
                 // Matching uses the exact runtime type, so a subclass of a section type is
                 // skipped; if a section appears twice, the later one wins.
                 foreach (object obj in settings.Items)
@@ -102,6 +109,8 @@ namespace Jalvevan.Server.Config
                             // custom server at index 0 and the rest shifted by one. The latency
                             // measurer tries servers in array order, so the custom one is pinged
                             // first.
+                            // A servers section without entries gives just the custom one.
+                            settingsServers.server = settingsServers.server ?? new settingsServersServer[0];
                             settingsServersServer[] servers = new settingsServersServer[settingsServers.server.Length + 1];
                             settingsServersServer customServer = new settingsServersServer();
                             customServer.host = overrideServerUrl;
