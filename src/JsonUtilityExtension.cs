@@ -24,4 +24,15 @@ public static class JsonUtilityExtension
         Wrapper<T> wrapper = JsonUtility.FromJson<Wrapper<T>>(newJson);
         return wrapper.array;
     }
+
+    /// <summary>
+    /// This method takes an array and returns it as the JSON array that getJsonArray reads
+    /// </summary>
+    public static string toJsonArray<T>(this T[] array)
+    {
+        // JsonUtility cannot write a top-level array either, so the array is written as the field of
+        // an object and taken out again. For example, { "array": [1,2]} becomes [1,2].
+        string json = JsonUtility.ToJson(new Wrapper<T> { array = array });
+        return json.Substring(json.IndexOf(':') + 1, json.LastIndexOf('}') - json.IndexOf(':') - 1);
+    }
 }

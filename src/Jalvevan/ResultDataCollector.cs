@@ -49,7 +49,7 @@ namespace Jalvevan
 		const string IPHLPAPI = "iphlpapi.dll";
 
 		[DllImport(IPHLPAPI, EntryPoint = "GetBestInterface")]
-        static extern uint GetBestInterface(byte[] ipAddress, out int index);
+        static extern uint GetBestInterface(uint ipAddress, out int index);
 
         [DllImport(IPHLPAPI, EntryPoint = "GetBestInterfaceEx")]
         static extern uint GetBestInterfaceEx(byte[] ipAddress, out int index);
@@ -112,10 +112,11 @@ namespace Jalvevan
 			this.wasSuspended = false;
 
 			// Every write to the result runs on the single-thread executor, so the start record is
-			// saved before any IP-lookup or end task for the same run touches it.
+			// saved before any IP-lookup or end task for the same run touches it. The context is
+			// copied now, so a task still queued when a new run starts writes into its own run.
+			CollectorContext collector = this.context;
 			executor.Submit(new CollectorCallable(() => {
 				isCollectionInProgress = true;
-				CollectorContext collector = this.context;
 				JSONResult json = collector.JSON;
 				var appResult = new ResultApp();
 				this.updateApp(appResult);
@@ -145,7 +146,7 @@ namespace Jalvevan
 
 				// Start is kept on the context so a later IP lookup can add addresses to it and
 				// print it again.
-				context.Start = startEnd;
+				collector.Start = startEnd;
 
 				newResult.Start = startEnd.AsJSON(MAX_DEPTH).Print();
 				GlobalTestConfiguration.Instance.GetJSONResultPersistenceManager().SaveResult(json);
@@ -219,7 +220,7 @@ namespace Jalvevan
 
 					packets = reading.m_numSentPackets;
 					throughputJSON = ResultDataCollectorHelper.CreateResultThroughputJSON(MAX_DEPTH, reading,
-										suite.getSuiteConfig().getDynamicAlgConfig().m_downloadScalingConfig);
+										suite.getSuiteConfig().getDynamicAlgConfig().m_downloadScalingConfig).Print();
 					break;
 				}
 
@@ -227,7 +228,7 @@ namespace Jalvevan
 
 					packets = reading.m_numReceivedPackets;
 					throughputJSON = ResultDataCollectorHelper.CreateResultThroughputJSON(MAX_DEPTH, reading,
-										suite.getSuiteConfig().getDynamicAlgConfig().m_uploadScalingConfig);
+										suite.getSuiteConfig().getDynamicAlgConfig().m_uploadScalingConfig).Print();
 					break;
 				}
 			}
@@ -237,6 +238,8 @@ namespace Jalvevan
 			string interfaceName = info.m_interface;
 
 			var taskCollector = context;
+			// Copied now, since a new run resets the flag before this run's Upload task may run.
+			bool minimized = wasSuspended;
 
 			executor.Submit(new CollectorCallable(() => {
 
@@ -274,7 +277,7 @@ namespace Jalvevan
 						var endResult = new ResultStartEnd();
 						this.updateStartEnd(endResult, taskCollector.Location, false);
 						endResult.device = new ResultEndDevice();
-						endResult.device.minimized = wasSuspended;
+						endResult.device.minimized = minimized;
 
 						endResult.network.deviceIpAddress = internalAddress;
 						endResult.network.interfaceName = interfaceName;
@@ -331,6 +334,7 @@ namespace Jalvevan
 		{
 			ResultExtended extended = new ResultExtended();
 			extended.networkProfile = IPGlobalProperties.GetIPGlobalProperties();
+			startEnd.extended = extended;
 		}
 
 		private void updateNetwork(ResultNetwork network, bool collectAdditionalInfo)
@@ -362,7 +366,7 @@ namespace Jalvevan
 					// GetBestInterfaceEx.
 					if (ipAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
 					{
-						ip = GetBestInterface(ipAddress.GetAddressBytes(), out index);
+						ip = GetBestInterface(BitConverter.ToUInt32(ipAddress.GetAddressBytes(), 0), out index);
 					}
 					else
 					{
@@ -372,7 +376,7 @@ namespace Jalvevan
 					// The index stays -1 when the native call did not set it.
 					if (index == -1)
 					{
-						string err2 = new Win32Exception(Marshal.GetLastWin32Error()).Message;
+						Debug.Log(new Win32Exception((int)ip).Message);
 					}
 
 					//now compare the result returned from NetworkInterface and set the NetworkInterface

@@ -97,10 +97,12 @@ namespace Jalvevan {
             // Reset per run. AppSuspended sets it, and the Upload end task copies it into End as
             // device.minimized.
             wasSuspended = false;
+            // Copied now, like the other handlers do, so a task still queued when a new run starts
+            // writes into its own run.
+            CollectorContext taskCollector = context;
             executor.Submit(new CollectorCallable(delegate {
                 // Set only once this task actually runs. onEnd, onError and onCancel clear it.
                 isCollectionInProgress = true;
-                CollectorContext taskCollector = context;
                 var json = taskCollector.JSON;
 
                 var app = new ResultApp();
@@ -130,7 +132,7 @@ namespace Jalvevan {
                 updateStartEnd(startEnd, taskCollector.Location, true);
                 // Start is kept on the context so onIpLookup can add addresses to it later and
                 // print it again.
-                context.Start = startEnd;
+                taskCollector.Start = startEnd;
                 result.Start = ObjectExtension.AsJSON(startEnd, MAX_DEPTH).Print();
 
                 // Creates the stored record. The tasks queued later for this run call UpdateResult
@@ -214,6 +216,8 @@ namespace Jalvevan {
             var interfaceName = interfaceInfo.m_interface;
 
             CollectorContext taskCollector = context;
+            // Copied now, since a new run resets the flag before this run's Upload task may run.
+            bool minimized = wasSuspended;
             executor.Submit(new CollectorCallable(delegate {
                 var json = taskCollector.JSON;
                 if (evt == SharedSuite.ProgressListener.TestEvent.Latency) {
@@ -234,8 +238,8 @@ namespace Jalvevan {
                     updateStartEnd(endStartEnd, taskCollector.Location, false);
 
                     endStartEnd.device = new ResultEndDevice();
-                    // true if AppSuspended was called at any point since this run started.
-                    endStartEnd.device.minimized = wasSuspended;
+                    // true if AppSuspended was called between this run's start and its upload's end.
+                    endStartEnd.device.minimized = minimized;
 
                     endStartEnd.network.deviceIpAddress = internalAddress;
                     endStartEnd.network.interfaceName = interfaceName;

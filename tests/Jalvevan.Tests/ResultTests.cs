@@ -65,6 +65,9 @@ namespace Jalvevan.Tests
             Assert.Equal("10.00", Cells(Run("show"), 0)[2]);
             Run("click List column 2");
             Assert.Equal("100.00", Cells(Run("show"), 0)[2]);
+            // Numbers sort as numbers: 9 before 20.
+            Run("click List column 1");
+            Assert.Equal("9", Cells(Run("show"), 0)[1]);
         }
 
         [Fact]

@@ -52,5 +52,12 @@ namespace Jalvevan.Tests
             Await(() => GlobalTestConfiguration.Instance.GetAutoSelectedServer() != null, "automatic selection");
             Assert.Contains("action=selectServerAuto", Hits());
         }
+
+        [Fact]
+        public void AServerAtTheUsersOwnLocationIsZeroMilesAway()
+        {
+            var here = new GPSLocation { latitude = 48.4, longitude = 2.35 };
+            Assert.Equal(0, here.DistanceTo(new GPSLocation { latitude = 48.4, longitude = 2.35 }));
+        }
     }
 }

@@ -123,6 +123,7 @@ namespace Jalvevan.Tests
             Assert.NotNull(upload["latency"]);
             Assert.True((long)upload["download"]["speed"] > 0);
             Assert.Equal("client", (string)upload["upload"]["primary"]);
+            Assert.NotNull(upload["start"]["extended"]["networkProfile"]);
             // The uploaded speeds go to the result metrics 1-3, not to dimensions.
             string uploaded = Hits().Split('\n').First(h => h.Contains("action=Test Complete - Uploaded"));
             Assert.Contains("dimensions={}, metrics={1:", uploaded);

@@ -70,7 +70,9 @@ namespace Jalvevan.Store.DataModel {
             var distance =
                 Math.Sin(baseLatitudeRadians) * Math.Sin(targetLatitudeRadians) +
                 Math.Cos(baseLatitudeRadians) * Math.Cos(targetLatitudeRadians) * Math.Cos(thetaRadians);
-            distance = Math.Acos(distance);
+            // Rounding can take the cosine of equal or opposite points just past 1 or -1, where Acos
+            // gives NaN.
+            distance = Math.Acos(Math.Clamp(distance, -1, 1));
 
             // Degrees of arc times 60 give nautical miles, and times 1.1515 give statute miles.
             // For example, 1° ≈ 69.09 miles.

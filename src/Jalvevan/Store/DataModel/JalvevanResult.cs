@@ -91,13 +91,13 @@ namespace Jalvevan.Store.DataModel {
         public ThroughputSample[] DownloadSamples
         {
             get { return downloadSamples.getJsonArray<ThroughputSample>(); }
-            set { downloadSamples = JsonUtility.ToJson(value); }
+            set { downloadSamples = value.toJsonArray(); }
         }
 
         [Ignore]
         public ThroughputSample[] UploadSamples {
             get { return uploadSamples.getJsonArray<ThroughputSample>(); }
-            set { uploadSamples = JsonUtility.ToJson(value); }
+            set { uploadSamples = value.toJsonArray(); }
         }
 
         [Ignore]

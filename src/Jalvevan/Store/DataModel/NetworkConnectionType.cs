@@ -36,10 +36,10 @@ namespace Jalvevan.Store.DataModel {
         }
 
         /// <summary>
-        /// Every value except Wifi and Unknown returns true.
+        /// Every value except Wifi, Ethernet and Unknown returns true.
         /// </summary>
         public static bool isCell(ConnectionType connectionType) {
-            if (connectionType == ConnectionType.Wifi || connectionType == ConnectionType.Unknown) {
+            if (connectionType == ConnectionType.Wifi || connectionType == ConnectionType.Ethernet || connectionType == ConnectionType.Unknown) {
                 return false;
             }
             return true;

@@ -147,7 +147,8 @@ namespace jalvevan.ui.results {
                 ListView.SuspendLayout();
                 // Clearing before reloading keeps results from being listed twice.
                 ListView.Items.Clear();
-                // Rows queued by a load that stopped before they were listed are dropped too.
+                // A load still running is stopped, and the rows it queued are dropped too.
+                StopAllCoroutines();
                 results.Clear();
                 // Shown again until a loaded row hides it, so an emptied list says so.
                 NoResultsText.enabled = true;
@@ -365,7 +366,7 @@ namespace jalvevan.ui.results {
             private int CompareSubItemsByText(EndgameResultList.ListViewItem.ListViewSubItem a, EndgameResultList.ListViewItem.ListViewSubItem b) {
                 int retval;
                 // Only the date column is compared as dates; on a parse failure it falls back to
-                // text order and logs both strings.
+                // text order and logs both strings. The other columns compare the numbers they show.
                 if (columnIndex == 0) {
                     try {
                         var date = DateTime.Parse(a.Text, CultureInfo.InvariantCulture);
@@ -376,7 +377,7 @@ namespace jalvevan.ui.results {
                         retval = String.Compare(a.Text, b.Text);
                     }
                 } else {
-                    return String.Compare(a.Text, b.Text);
+                    return double.Parse(a.Text).CompareTo(double.Parse(b.Text));
                 }
 
                 return retval;

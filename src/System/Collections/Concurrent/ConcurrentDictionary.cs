@@ -9,8 +9,8 @@ namespace System.Collections.Concurrent
 	class ConcurrentDictionary<TKey, TValue> : IEnumerable<KeyValuePair<TKey, TValue>>
 	{
 		/// <summary>
-		/// Every access goes through rwl, which is static and so shared by all instances of each
-		/// closed generic type.
+		/// Every access goes through this instance's rwl, which lets the thread that holds it take it
+		/// again, e.g. TryGetValue inside a foreach.
 		/// </summary>
 		Dictionary<TKey, TValue> internalDict = new Dictionary<TKey, TValue>();
 
@@ -67,10 +67,10 @@ namespace System.Collections.Concurrent
 
 
 		//-----------------
-		private static ReaderWriterLockSlim rwl = new ReaderWriterLockSlim ();
+		private ReaderWriterLockSlim rwl = new ReaderWriterLockSlim (LockRecursionPolicy.SupportsRecursion);
 		/// <summary>
 		/// Holds the write lock until the enumeration ends or is disposed, which blocks TryGetValue
-		/// and TryAdd on the shared lock meanwhile.
+		/// and TryAdd from other threads meanwhile.
 		/// </summary>
 		public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
 		{
