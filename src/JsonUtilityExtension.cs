@@ -33,6 +33,7 @@ public static class JsonUtilityExtension
         // JsonUtility cannot write a top-level array either, so the array is written as the field of
         // an object and taken out again. For example, { "array": [1,2]} becomes [1,2].
         string json = JsonUtility.ToJson(new Wrapper<T> { array = array });
-        return json.Substring(json.IndexOf(':') + 1, json.LastIndexOf('}') - json.IndexOf(':') - 1);
+        int start = json.IndexOf(':') + 1;
+        return json.Substring(start, json.LastIndexOf('}') - start);
     }
 }
