@@ -51,6 +51,10 @@ namespace Jalvevan
 
         private ServerConfigRetriever configRetriever;
 
+        private Action<GPSLocation> locationObserver;
+
+        private Action configObserver;
+
         private String filename = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\jalvevan_locale.txt";
 
 
@@ -341,14 +345,14 @@ namespace Jalvevan
         private void setupLocationNetworkUpdates()
         {
 
-            MessageKit<GPSLocation>.addObserver(50, delegate (GPSLocation pos) 
+            MessageKit<GPSLocation>.addObserver(50, locationObserver = delegate (GPSLocation pos) 
             {
                 // Goes through the locked setter, so a GPS fix replaces the network-assumed
                 // location from SetServerConfig.
                 GlobalTestConfiguration.Instance.Location = pos;
             });            
             
-            MessageKit.addObserver(40, delegate() 
+            MessageKit.addObserver(40, configObserver = delegate() 
             {
                 // Only raises the volatile flag; the reload itself happens in Update.
                 shouldLoadConfig = true;
@@ -389,6 +393,13 @@ namespace Jalvevan
                 MessageKit.post(5);
             }
 
+        }
+
+        // The observers added in OnEnable are removed here, so a later enable adds them once.
+        void OnDisable()
+        {
+            MessageKit<GPSLocation>.removeObserver(50, locationObserver);
+            MessageKit.removeObserver(40, configObserver);
         }
 
         void OnDestroy()

@@ -335,6 +335,7 @@ namespace Jalvevan
 
             // Store bookkeeping runs whether the request succeeded or not.
             updateDB (req.text, req.error, context.Models);
+            req.Dispose ();
         }
 
         /// <summary>

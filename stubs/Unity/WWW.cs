@@ -1,17 +1,19 @@
-// Stands in for the Unity engine's WWW: real HTTP (GET, POST with headers) through one shared HttpClient, and file:// reads.
+// Stands in for the Unity engine's WWW: real HTTP (GET, POST with headers) through one shared HttpClient, and file:// reads; Dispose aborts a request still running.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
 
+        readonly CancellationTokenSource cancel = new CancellationTokenSource();
         volatile bool done;
         byte[] bytes = new byte[0];
 
@@ -58,7 +60,7 @@ namespace UnityEngine
                         }
                     }
                 }
-                using (HttpResponseMessage response = await client.SendAsync(request))
+                using (HttpResponseMessage response = await client.SendAsync(request, cancel.Token))
                 {
                     responseHeaders["STATUS"] = "HTTP/" + response.Version.ToString(2) + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
                     bytes = await response.Content.ReadAsByteArrayAsync();
@@ -89,6 +91,11 @@ namespace UnityEngine
                 return new UriBuilder(uri) { Scheme = target.Scheme, Host = target.Host, Port = target.Port }.Uri;
             }
             return uri;
+        }
+
+        public void Dispose()
+        {
+            cancel.Cancel();
         }
 
         public static string EscapeURL(string s)

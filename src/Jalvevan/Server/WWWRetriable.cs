@@ -102,10 +102,12 @@ namespace Jalvevan.Server
 				// without a callback.
 				if(isCancelled)
 				{
+					www.Dispose();
 					yield break;
 				}
 
 				onFailure(www.error);
+				www.Dispose();
 
 				// wait and retry
 				yield return new WaitForSeconds(retrySeconds);
@@ -125,10 +127,12 @@ namespace Jalvevan.Server
 			// no error handle success
 			if(isCancelled)
 			{
+				www.Dispose();
 				yield break;
 			}
 
 			onSuccess(www.text);
+			www.Dispose();
 		}
 	}
 }

@@ -167,9 +167,9 @@ namespace jalvevan.ui.results {
 
                 ListView.SuspendLayout();
 
-                // Only the first dequeued result feeds the header, and the header is updated again
-                // on each refresh batch.
-                bool firstResult = true;
+                // Only the first result of a load feeds the header; later refresh batches add rows
+                // to a list that already has them.
+                bool firstResult = ListView.Items.Count == 0;
                 while (results.Count > 0) {
                     JalvevanResult result = (JalvevanResult)results.Dequeue();
 
