@@ -16,7 +16,7 @@ public class DeleteAllButton : DeleteButtonBase
         AnalyticsFactory.addEvent("deleteResults");
         // Message 26 notifies other listeners that all results are gone; it is sent after the
         // database delete.
-        MessageKit.post(26);
+        MessageKit.post(Jalvevan.DeleteEvent.DELETE_ALL_RESULTS);
         // Leaves the page, which no longer has results to show.
         NavigationManager.Back();
     }

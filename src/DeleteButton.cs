@@ -20,7 +20,7 @@ public class DeleteButton : DeleteButtonBase
         GlobalTestConfiguration.Instance.GetResultPersistenceManager().RemoveResult(result);
         AnalyticsFactory.addEvent("deleteResults");
         // Message 25 carries the deleted record for listeners to drop from their views.
-        MessageKit<JalvevanResult>.post(25, result);
+        MessageKit<JalvevanResult>.post(DeleteEvent.DELETE_RESULT, result);
         NavigationManager.Back();
         // Clears the reference so a repeat click cannot delete the same record again.
         this.result = null;

@@ -14,7 +14,7 @@ public class DownloadCSVButton: ButtonBase, IPointerClickHandler
     public void OnPointerClick(PointerEventData eventData)
     {        
         // Message 21 asks the listener to export the results as CSV.
-        MessageKit.post(21);
+        MessageKit.post(ShareEvent.SHARE_CSV_RESULTS);
     }
     protected override void onTransition(string prev, string next, object context)
     {

@@ -35,7 +35,7 @@ public class TransitionDown : MonoBehaviour
     {
         MessageKit.addObserver(Note.NavigateToJalveVanPageEvent, reset);
         MessageKit.addObserver(Note.RestartJalvevan, headerFreshState);
-        MessageKit.addObserver(3, fadeMoveDown);
+        MessageKit.addObserver(MessageDefines.CONNECT_TEST_ENDED, fadeMoveDown);
         MessageKit<TestRunner>.addObserver(Note.PreparedListenersEvent, addHandlers);
     }
 
@@ -241,7 +241,7 @@ public class TransitionDown : MonoBehaviour
     {
         MessageKit.removeObserver(Note.NavigateToJalveVanPageEvent, reset);
         MessageKit.removeObserver(Note.RestartJalvevan, headerFreshState);
-        MessageKit.removeObserver(3, fadeMoveDown);
+        MessageKit.removeObserver(MessageDefines.CONNECT_TEST_ENDED, fadeMoveDown);
         MessageKit<TestRunner>.removeObserver(Note.PreparedListenersEvent, addHandlers);
     }
 }

@@ -11,12 +11,12 @@ namespace Assets.Jalvevan.Standalone
     {
         void Awake()
         {
-            Prime31.MessageKit.MessageKit.addObserver (21, onShareCSV);
+            Prime31.MessageKit.MessageKit.addObserver (global::Jalvevan.ShareEvent.SHARE_CSV_RESULTS, onShareCSV);
         }
 
         void OnDestroy()
         {
-            Prime31.MessageKit.MessageKit.removeObserver (21, onShareCSV);
+            Prime31.MessageKit.MessageKit.removeObserver (global::Jalvevan.ShareEvent.SHARE_CSV_RESULTS, onShareCSV);
         }
 
         void onShareCSV()

@@ -17,7 +17,7 @@ namespace Assets.Jalvevan.Standalone {
         private void Awake() {
             loadEmailTemplate();
             // Observes message 20 for a result to share. OnDestroy removes the observer.
-            MessageKit<JalvevanResult>.addObserver(20, onShareResult);
+            MessageKit<JalvevanResult>.addObserver(Events.JALVEVAN_SHARE_REQUEST, onShareResult);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Assets.Jalvevan.Standalone {
         }
 
         private void OnDestroy() {
-            MessageKit<JalvevanResult>.removeObserver(20, onShareResult);
+            MessageKit<JalvevanResult>.removeObserver(Events.JALVEVAN_SHARE_REQUEST, onShareResult);
         }
     }
 }

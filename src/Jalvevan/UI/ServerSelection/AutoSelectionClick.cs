@@ -21,7 +21,7 @@ namespace Jalvevan.UI.ServerSelection
             
             GlobalTestConfiguration.Instance.SetFavoriteServer(null);
             GlobalTestConfiguration.Instance.SetSelectedServer(null);
-            MessageKit.post(15);
+            MessageKit.post(ServerSelectionEvent.AUTO_SELECT);
             AnalyticsFactory.Tracker.addAttribute("serverSelectMethod", "Auto");            
             AnalyticsFactory.addEvent("selectServerAuto");
 
