@@ -77,7 +77,7 @@ public class ConnectingCircleAnim : MonoBehaviour
                 AnalyticsFactory.Tracker.addTiming("Gauge", "GoEndToPingStart", (long)watch.Elapsed.TotalMilliseconds);
                 // The same stopwatch spans all passes, so each logged timing is measured from the
                 // first pass.
-                completeRotationAndXFade((TweenChain)tw);
+                completeRotationAndXFade(tw);
             }
         });
 

@@ -92,7 +92,7 @@ public class GaugeAnim : MonoBehaviour
         // Latency readings have no speed, so the needle ignores them.
         if (evt != TestEvent.Latency)
         {
-            currentValue = (float)reading.AsSpeedMbps();
+            currentValue = reading.AsSpeedMbps();
         }
     }
 
@@ -140,7 +140,7 @@ public class GaugeAnim : MonoBehaviour
 
         float toolUpdatedSpeed = gaugeSpeedSmoothedFloat.value;
 
-        updateNeedleWithValue((float)toolUpdatedSpeed);
+        updateNeedleWithValue(toolUpdatedSpeed);
         // Below 0.5 Mbps the numbers keep their last colours.
         if (toolUpdatedSpeed > 0.5)
             highlightText(toolUpdatedSpeed);

@@ -40,8 +40,8 @@ public class SpeedUpdater : MonoBehaviour
 
     private void Start()
     {
-        ((TMP_Text)Numbers).alpha = 0f;
-        ((TMP_Text)Label).alpha = 0f;
+        Numbers.alpha = 0f;
+        Label.alpha = 0f;
 
         foreach (var icon in Icons)
         {
@@ -49,7 +49,7 @@ public class SpeedUpdater : MonoBehaviour
             color.a = 0f;
             icon.color = color;
         }
-        ((TMP_Text)Label).alpha = 0f;
+        Label.alpha = 0f;
     }
 
     /// <summary>
