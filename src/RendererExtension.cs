@@ -25,7 +25,6 @@ public static class RendererExtension
     /// </summary>
     public static ITween<float> Fade(this UnityEngine.SpriteRenderer renderer, float from, float to, float duration)
     {
-        ITween<float> tweenObj = new FloatTween(new SpriteRendererAlphaTarget(renderer), from, to, duration).setFrom(from);
-        return tweenObj;
+        return new FloatTween(new SpriteRendererAlphaTarget(renderer), from, to, duration).setFrom(from);
     }
 }

@@ -129,7 +129,7 @@ public class SpeedUpdater : MonoBehaviour
         if (finishedStage)
         {
             finishedStage = false;
-            ActionTask zero = ActionTask.every(0.2f, null, task =>
+            ActionTask.every(0.2f, null, task =>
             {
                 lastValue = Jalvevan.Util.Gauge.DecreaseFloat(lastValue);
                 Numbers.text = lastValue.ToString("0.00");

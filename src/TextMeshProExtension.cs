@@ -27,7 +27,6 @@ public static class TextMeshProExtension
     {
         // Alpha is changed through the property by name, so renaming the alpha property breaks
         // this only at runtime.
-        ITween<float> tweenObj = new FloatTween(new PropertyTarget<float>(textMeshPro, "alpha"), from, to, duration).setFrom(from);
-        return tweenObj;
+        return new FloatTween(new PropertyTarget<float>(textMeshPro, "alpha"), from, to, duration).setFrom(from);
     }
 }
