@@ -59,7 +59,7 @@ public static class GameObjectExtension
         {
             // A NaN alpha is treated as fully transparent.
             float from = !float.IsNaN(textMeshPro.alpha) ? textMeshPro.alpha : 0;
-            if (isMarkedHidden(from, to, textMeshPro.gameObject))
+            if (shouldTween(from, to, textMeshPro.gameObject))
             {
                 t.addTween(textMeshPro.Fade(from, to, duration));
             }
@@ -70,7 +70,7 @@ public static class GameObjectExtension
         foreach (SpriteRenderer spriteComponent in spriteComponents)
         {
             float from = spriteComponent.color.a;
-            if (isMarkedHidden(from, to, spriteComponent.gameObject))
+            if (shouldTween(from, to, spriteComponent.gameObject))
             {
                 t.addTween(spriteComponent.Fade(from, to, duration));
             }
@@ -90,7 +90,7 @@ public static class GameObjectExtension
             if (material.HasProperty("_Alpha"))
             {
                 float from = material.GetFloat("_Alpha");
-                if (isMarkedHidden(from, to, meshRenderer.gameObject))
+                if (shouldTween(from, to, meshRenderer.gameObject))
                 {
                     ITween<float> tweenObj = new FloatTween(new MaterialAlphaTweenTarget(material), from, to, duration);
                     t.addTween(tweenObj);
@@ -100,7 +100,7 @@ public static class GameObjectExtension
             if (material.HasProperty("_Color"))
             {
                 float from = material.color.a;
-                if (isMarkedHidden(from, to, meshRenderer.gameObject))
+                if (shouldTween(from, to, meshRenderer.gameObject))
                 {
                     t.addTween(material.ZKalphaTo(to, duration, "_Color"));
                 }
@@ -112,7 +112,7 @@ public static class GameObjectExtension
         foreach (CanvasRenderer renderer in renderers)
         {
             float from = renderer.GetAlpha();
-            if (isMarkedHidden(from, to, renderer.gameObject))
+            if (shouldTween(from, to, renderer.gameObject))
             {
                 ITween<float> tweenObj = new FloatTween(new CanvasAlphaTweenTarget(renderer), from, to, duration);
                 t.addTween(tweenObj);
@@ -123,11 +123,11 @@ public static class GameObjectExtension
     }
 
     /// <summary>
-    /// Despite its name, returns true when the child should be tweened. Fading 0 to 0 tags the
+    /// Returns true when the child should be tweened. Fading 0 to 0 tags the
     /// child Hidden and skips it. Fading in from 0 a child tagged Hidden removes the tag and also
     /// skips it, so that child stays at alpha 0.
     /// </summary>
-    static bool isMarkedHidden(float fadeValue, float to, GameObject obj)
+    static bool shouldTween(float fadeValue, float to, GameObject obj)
     {
         if (fadeValue == 0 && to == 0 && !obj.CompareTag("Hidden"))
         {
