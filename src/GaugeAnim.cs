@@ -138,12 +138,12 @@ public class GaugeAnim : MonoBehaviour
             }
         }
 
-        float toolUpdatedSpeed = gaugeSpeedSmoothedFloat.value;
+        float smoothedSpeed = gaugeSpeedSmoothedFloat.value;
 
-        updateNeedleWithValue(toolUpdatedSpeed);
+        updateNeedleWithValue(smoothedSpeed);
         // Below 0.5 Mbps the numbers keep their last colours.
-        if (toolUpdatedSpeed > 0.5)
-            highlightText(toolUpdatedSpeed);
+        if (smoothedSpeed > 0.5)
+            highlightText(smoothedSpeed);
 
         // The target is set after reading, so the needle trails new readings by the smoothing time
         // of 0.2 s.

@@ -21,9 +21,9 @@ public class GoTextAnim : MonoBehaviour
         TweenParty screenTransition = new TweenParty(AnimationDuration);
         var opaTween = text.FadeOut(AnimationDuration);
         // Moves the parent, so anything placed under it moves with the text.
-        var moveDown = gameObject.transform.parent.ZKlocalPositionTo(new Vector3(-1 * TextMoveByAmount, 0, 0), AnimationDuration);
+        var moveLeft = gameObject.transform.parent.ZKlocalPositionTo(new Vector3(-1 * TextMoveByAmount, 0, 0), AnimationDuration);
         screenTransition.addTween(opaTween);
-        screenTransition.addTween(moveDown);
+        screenTransition.addTween(moveLeft);
         screenTransition.start();
     }
 

@@ -47,19 +47,19 @@ public class LocalizationText
 			path = string.Format("en.lproj\\Localizable");
 			obj = Resources.Load(path);
 		}
-		string contentLary = obj.ToString();
-		string[] arr2 = contentLary.Split("\n"[0]);
-		foreach (var str in arr2)
+		string text = obj.ToString();
+		string[] lines = text.Split("\n"[0]);
+		foreach (var str in lines)
 		{
 			// Only lines shaped like "key" = "value"; are kept: splitting on quotes gives 5 parts
 			// ["", key, " = ", value, ";"]. A value holding a quote gives more parts and the line
 			// is dropped; for a repeated key the first line wins.
 			if (str.Length > 1 && str[0] == '"')
 			{
-				String[] arr3 = str.Split('\"');
-				if (arr3.Length == 5 && !content.ContainsKey(arr3[1].Trim(removeCharArray)))
+				String[] parts = str.Split('\"');
+				if (parts.Length == 5 && !content.ContainsKey(parts[1].Trim(removeCharArray)))
 				{
-					content.Add(arr3[1].Trim(removeCharArray), arr3[3].Trim(removeCharArray));
+					content.Add(parts[1].Trim(removeCharArray), parts[3].Trim(removeCharArray));
 				}
 			}
 		}
