@@ -47,7 +47,7 @@ namespace Jalvevan.UI.ServerSelection {
 
         private void Start() {
             addColumns();
-            ListView.ColumnClick += new ListView.ColumnClickEventHandler(OnColumnClick);
+            ListView.ColumnClick += OnColumnClick;
             ListView.SubItemClicked += ListView_SubItemClicked;
             imageList = new ImageList();
             imageList.Images.Add(ICON, Icon);
