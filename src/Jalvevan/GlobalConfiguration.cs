@@ -65,10 +65,10 @@ namespace Jalvevan
             ZestKit.enableBabysitter = true;
 
             // Callback when we go into and out of fullscreen
-            MessageKit.addObserver(70, reloadScene);
+            MessageKit.addObserver(AppEvent.SUSPENDED, reloadScene);
             
             //callback when display configuration is modified
-            MessageKit<string, string>.addObserver(17, refreshConfig);
+            MessageKit<string, string>.addObserver(ServerConfigEvent.REFRESH, refreshConfig);
             
             // Read the stored version before updateVersion overwrites it at line 77, otherwise
             // this check would never see an update.
@@ -345,14 +345,14 @@ namespace Jalvevan
         private void setupLocationNetworkUpdates()
         {
 
-            MessageKit<GPSLocation>.addObserver(50, locationObserver = delegate (GPSLocation pos) 
+            MessageKit<GPSLocation>.addObserver(LocationEvent.CHANGED, locationObserver = delegate (GPSLocation pos) 
             {
                 // Goes through the locked setter, so a GPS fix replaces the network-assumed
                 // location from SetServerConfig.
                 GlobalTestConfiguration.Instance.Location = pos;
             });            
             
-            MessageKit.addObserver(40, configObserver = delegate() 
+            MessageKit.addObserver(NetworkEvent.CHANGED, configObserver = delegate() 
             {
                 // Only raises the volatile flag; the reload itself happens in Update.
                 shouldLoadConfig = true;
@@ -390,7 +390,7 @@ namespace Jalvevan
                 shouldReloadScene = false;
 
                 // Posted from Update, one frame after the fullscreen observer fired.
-                MessageKit.post(5);
+                MessageKit.post(AnimEvent.ANIM_GAUGE_END);
             }
 
         }
@@ -398,14 +398,14 @@ namespace Jalvevan
         // The observers added in OnEnable are removed here, so a later enable adds them once.
         void OnDisable()
         {
-            MessageKit<GPSLocation>.removeObserver(50, locationObserver);
-            MessageKit.removeObserver(40, configObserver);
+            MessageKit<GPSLocation>.removeObserver(LocationEvent.CHANGED, locationObserver);
+            MessageKit.removeObserver(NetworkEvent.CHANGED, configObserver);
         }
 
         void OnDestroy()
         {
-            MessageKit.removeObserver(70, reloadScene);
-            MessageKit<string, string>.removeObserver(17, refreshConfig);
+            MessageKit.removeObserver(AppEvent.SUSPENDED, reloadScene);
+            MessageKit<string, string>.removeObserver(ServerConfigEvent.REFRESH, refreshConfig);
             GoogleAnalytics.StopSession();
 
             if (connection != null)

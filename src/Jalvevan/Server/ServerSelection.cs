@@ -58,8 +58,8 @@ namespace Jalvevan.Server
             GlobalTestConfiguration.Instance.SelectedChanged += setManualSelection;
             GlobalTestConfiguration.Instance.FavoriteChanged += setFavoriteSelection;
             GlobalTestConfiguration.Instance.SettingsConfigChanged += configChanged;
-            MessageKit<TestRunner>.addObserver(10, addHandlers);
-            MessageKit.addObserver(15, resetAutoSelection);
+            MessageKit<TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
+            MessageKit.addObserver(ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
             NavigationManager.AddTransitionCallback(onTransition);
 
             // All icons start hidden and inactive; updateNetworkIcon activates one.
@@ -373,8 +373,8 @@ namespace Jalvevan.Server
             GlobalTestConfiguration.Instance.SelectedChanged -= setManualSelection;
             GlobalTestConfiguration.Instance.FavoriteChanged -= setFavoriteSelection;
             GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
-            MessageKit<TestRunner>.removeObserver(10, addHandlers);
-            MessageKit.removeObserver(15, resetAutoSelection);
+            MessageKit<TestRunner>.removeObserver(EngineEvent.ENGINE_INIT, addHandlers);
+            MessageKit.removeObserver(ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
             NavigationManager.RemoveTransitionCallback(onTransition);
             networkIconTask.stop();
         }
