@@ -18,11 +18,11 @@ namespace Jalvevan.Analytics {
         /// <summary>
         /// These ids must equal the ones the senders post with, or the observers never fire.
         /// </summary>
-        private const int MessageCreatedTestRunner = 10;
-        private const int MessageSharePress = 20;
-        private const int MessageDeletePress = 25;
-        private const int MessageUploadFailed = 60;
-        private const int MessageUploadSuccess = 61;
+        private const int MessageCreatedTestRunner = EngineEvent.ENGINE_INIT;
+        private const int MessageSharePress = ShareEvent.SHARE_RESULT;
+        private const int MessageDeletePress = DeleteEvent.DELETE_RESULT;
+        private const int MessageUploadFailed = Jalvevan.TestEvent.UPLOAD_FAILED;
+        private const int MessageUploadSuccess = Jalvevan.TestEvent.UPLOAD_SUCCESS;
 
         /// <summary>
         /// Overwritten by each new runner, so test events always carry the server of the most
