@@ -38,7 +38,7 @@ namespace Jalvevan.Server.Config
         {
             overrideServerUrl = serverUrl;
             string url = buildUrl(defaultUrl);
-            retriable = new WWWRetriable(url, behavior, new WWWRetriable.OnSuccess(onSuccess), new WWWRetriable.OnFailure(onFailure));
+            retriable = new WWWRetriable(url, behavior, onSuccess, onFailure);
             retriable.Start();
         }
 
