@@ -445,9 +445,8 @@ namespace Jalvevan
             {
                 PlayerPrefs.DeleteAll();
             }
-            loadedVersion = AppVersion.VERSION;
             // Stored after the wipe so the next launch with the same build keeps its prefs.
-            PlayerPrefs.SetString("version", loadedVersion);
+            PlayerPrefs.SetString("version", AppVersion.VERSION);
 
         }
 
@@ -470,12 +469,7 @@ namespace Jalvevan
         {
             
           // Null means no override; callers pass null on to the retriever.
-          var url = DebugSettings.getServerUrl();
-
-          if(url != null)
-            return url;
-          
-          return null;
+          return DebugSettings.getServerUrl();
 
         }
         

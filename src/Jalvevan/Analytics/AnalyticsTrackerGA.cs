@@ -237,10 +237,8 @@ namespace Jalvevan.Analytics
 
         public string getAttributeValue(string key)
         {
-            string output;
             // Throws KeyNotFoundException for a key that was never set.
-            output = attributes[key];
-            return output;
+            return attributes[key];
         }
 
         /// <summary>
