@@ -70,7 +70,7 @@ namespace Jalvevan
             //callback when display configuration is modified
             MessageKit<string, string>.addObserver(ServerConfigEvent.REFRESH, refreshConfig);
             
-            // Read the stored version before updateVersion overwrites it at line 77, otherwise
+            // Read the stored version before updateVersion overwrites it below, otherwise
             // this check would never see an update.
             string loadedVersion = PlayerPrefs.GetString("version");
 
