@@ -42,7 +42,7 @@ namespace Jalvevan.SharedSuite
             // Message 10 is posted after the properties are set but before the suite is built.
             // Observers see the new Server, Config and TestGuid while GetSuite still returns the
             // earlier suite or null.
-            MessageKit<TestRunner>.post(10, this);
+            MessageKit<TestRunner>.post(EngineEvent.ENGINE_INIT, this);
 
             SuiteConfig suiteConfig = new SuiteConfig();
             suiteConfig.setUuid(TestGuid);
