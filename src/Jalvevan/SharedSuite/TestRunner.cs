@@ -35,8 +35,7 @@ namespace Jalvevan.SharedSuite
             Location = location;
 
             // Each Init gets a fresh GUID, which also becomes the suite's uuid.
-            System.Guid g = System.Guid.NewGuid();
-            TestGuid = g.ToString();
+            TestGuid = System.Guid.NewGuid().ToString();
             listener = new ProgressListener(config);
 
             // Message 10 is posted after the properties are set but before the suite is built.
