@@ -60,8 +60,8 @@ namespace Jalvevan
 			this.onFinished = onFinished;
 			// addHandlers runs for every TestRunner posted, so one collector serves many runs in
 			// turn.
-			MessageKit<TestRunner>.addObserver(10, addHandlers);
-			MessageKit.addObserver(6, onCancel);
+			MessageKit<TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
+			MessageKit.addObserver(AnimEvent.ANIM_GAUGE_CANCEL, onCancel);
 			this.userId = userId;
 			this.appName = appName;
 			this.device = device;

@@ -48,8 +48,8 @@ namespace Jalvevan {
         public ResultDataCollectorStandalone(string userId, string appName, ResultDevice device, JSONObject appInfo, JSONObject systemInfo) {
             // Message 10 carries the TestRunner of a new run and triggers addHandlers; message 6
             // triggers onCancel.
-            Prime31.MessageKit.MessageKit<SharedSuite.TestRunner>.addObserver(10, addHandlers);
-            Prime31.MessageKit.MessageKit.addObserver(6, onCancel);
+            Prime31.MessageKit.MessageKit<SharedSuite.TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
+            Prime31.MessageKit.MessageKit.addObserver(AnimEvent.ANIM_GAUGE_CANCEL, onCancel);
 
             this.userId = userId;
             this.appName = appName;
@@ -177,7 +177,7 @@ namespace Jalvevan {
                 
                 // The partial result is announced on message 91, the same message onEnd posts on
                 // completion. This task makes no UpdateResult call.
-                Prime31.MessageKit.MessageKit<Store.DataModel.JSONResult>.post(91, json);
+                Prime31.MessageKit.MessageKit<Store.DataModel.JSONResult>.post(ResultDataCollectorEvent.COMPLETED, json);
                 return taskCollector;
             }));
         }
@@ -255,7 +255,7 @@ namespace Jalvevan {
                     }
 
                     GlobalTestConfiguration.Instance.GetJSONResultPersistenceManager().UpdateResult(json);
-                    Prime31.MessageKit.MessageKit<Store.DataModel.JSONResult>.post(91, json);
+                    Prime31.MessageKit.MessageKit<Store.DataModel.JSONResult>.post(ResultDataCollectorEvent.COMPLETED, json);
                 }
                 return taskCollector;
             }));
