@@ -45,7 +45,7 @@ namespace Jalvevan.Store
             this.connection = conn;
             // Subscribes to TestRunner announcements on message id 10; each announced runner gets
             // this manager's handlers attached.
-            MessageKit<TestRunner>.addObserver(EngineEvent.ENGINE_INIT, new Action<TestRunner>(this.addHandlers));
+            MessageKit<TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
         }
 
         public Summary GetSummary()
