@@ -32,7 +32,7 @@ namespace Jalvevan.Result
 
             // Optional sections are set to null rather than filled with defaults, so a disabled
             // stop or scaling block is absent from the report.
-            ResultConfig resultConfig = new ResultConfig {
+            return new ResultConfig {
                 server = new ResultServer { id = serverId },
                 externalIp = client.ip,
                 retrievedAt = timeStampStr,
@@ -71,7 +71,6 @@ namespace Jalvevan.Result
                         }
                 }
             };
-            return resultConfig;
         }
 
         /// <summary>

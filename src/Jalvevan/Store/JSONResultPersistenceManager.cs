@@ -33,8 +33,7 @@ namespace Jalvevan.Store
         {
             // Returns 0 for null, the same as a delete that matched no row.
             if (result == null) return 0;
-            int retValue = this.connection.Delete(result);
-            return retValue;
+            return this.connection.Delete(result);
         }
         public void SaveResult(DataModel.JSONResult result)
         {

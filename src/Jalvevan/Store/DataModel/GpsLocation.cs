@@ -79,8 +79,7 @@ namespace Jalvevan.Store.DataModel {
             distance = distance * 180 / Math.PI;
             distance = distance * 60 * 1.1515;
 
-            var converedDistance = unitOfLength.ConvertFromMiles(distance);
-            return converedDistance;
+            return unitOfLength.ConvertFromMiles(distance);
         }
     }
 
