@@ -122,7 +122,7 @@ namespace Jalvevan.Store.DataModel {
         public float UploadMB => ((float)UploadBytes) / (1000F * 1000F);
 
         [Ignore]
-        public float JitterMS => ((float)Jitter) / 1000F;
+        public float JitterMS => Jitter / 1000F;
 
         [Ignore]
         public float PacketlossPercentage {
