@@ -70,27 +70,27 @@ namespace Jalvevan {
             return isCollectionInProgress;
         }
 
-        private void addHandlers(SharedSuite.TestRunner obj) {
+        private void addHandlers(SharedSuite.TestRunner testRunner) {
             // Tasks still queued from an earlier run would delay this run's tasks. The old
             // executor is shut down in FinishAll mode and replaced with a fresh one.
             if (executor.GetQueueSize() > 0) {
                 executor.Shutdown();
                 executor = new SingleThreadExecutor(ShutdownMode.FinishAll);
             }
-            obj.addEndHandler(onEnd);
-            obj.addErrorHandler(onError);
-            obj.addIpLookupHandler(onIpLookup);
+            testRunner.addEndHandler(onEnd);
+            testRunner.addErrorHandler(onError);
+            testRunner.addIpLookupHandler(onIpLookup);
 
             var result = new Store.DataModel.JSONResult();
-            result.Guid = obj.TestGuid;
+            result.Guid = testRunner.TestGuid;
 
             // The context is replaced for every run. The handlers below copy it into a local
             // before queuing, so a late task still writes into the run it came from.
             context = new CollectorContext();
-            context.Server = obj.Server;
-            context.Config = obj.Config;
-            context.Client = obj.Client;
-            context.Location = obj.Location;
+            context.Server = testRunner.Server;
+            context.Config = testRunner.Config;
+            context.Client = testRunner.Client;
+            context.Location = testRunner.Location;
             context.JSON = result;
             context.PacketLoss = new ResultPacketLoss();
 
