@@ -250,12 +250,12 @@ namespace Jalvevan
             string arch = "unknown";
             // Architecture is guessed from the OS description text, checked in order 64-bit,
             // 32-bit, ARM.
-            string hostName = SystemInfo.operatingSystem.ToLower ();
-            if (hostName.Contains ("64bit")) {
+            string operatingSystem = SystemInfo.operatingSystem.ToLower ();
+            if (operatingSystem.Contains ("64bit")) {
                 arch = "x64";
-            } else if (hostName.Contains ("32bit")) {
+            } else if (operatingSystem.Contains ("32bit")) {
                 arch = "x86";
-            } else if (hostName.Contains ("arm")) {
+            } else if (operatingSystem.Contains ("arm")) {
                 arch = "ARM";
             }
 
