@@ -178,10 +178,10 @@ namespace jalvevan.ui.results {
                         updateHeader(Header, result);
                     }
 
-                    string type;
+                    string date;
 
                     // The date text is also the sort key for column 0.
-                    type = result.StartedDate.ToString("MM.dd.yy\nhh:mm tt");
+                    date = result.StartedDate.ToString("MM.dd.yy\nhh:mm tt");
 
                     NoResultsText.enabled = false;
 
@@ -207,7 +207,7 @@ namespace jalvevan.ui.results {
 
                     AddListViewItem(result.Id.ToString(),
                                     iconKey,
-                                    type,
+                                    date,
                                     result.LatencyMS.ToString("0"),
                                     result.DownloadMbps.ToString("0.00"),
                                     result.UploadMbps.ToString("0.00"));
@@ -270,10 +270,10 @@ namespace jalvevan.ui.results {
         /// <summary>
         /// Sub-item order must match addColumns: date, ping, download, upload.
         /// </summary>
-        private EndgameResultList.ListViewItem CreateListViewItem(string id, string imageKey, string type, string ms, string mbpsDown, string mbpsUp) {
+        private EndgameResultList.ListViewItem CreateListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp) {
 
             var subItems = new string[] {
-                type,
+                date,
                 ms,
                 mbpsDown,
                 mbpsUp
@@ -286,8 +286,8 @@ namespace jalvevan.ui.results {
             return item;
         }
 
-        private void AddListViewItem(string id, string imageKey, string type, string ms, string mbpsDown, string mbpsUp) {
-            EndgameResultList.ListViewItem item = CreateListViewItem(id, imageKey, type, ms, mbpsDown, mbpsUp);
+        private void AddListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp) {
+            EndgameResultList.ListViewItem item = CreateListViewItem(id, imageKey, date, ms, mbpsDown, mbpsUp);
             ListView.Items.Add(item);
         }
 
